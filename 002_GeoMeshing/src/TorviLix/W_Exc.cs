@@ -1,0 +1,296 @@
+/*
+ * Runs the wedge excavation dialog: two corner points with X, Y and Z values, two angles, two
+ * slopes, an extension length and a snap flag, filled by typing, by pasting two lines from the
+ * clipboard, or by restore_W_Exca from a space-separated record. The constructor checks the
+ * licence strings it is given before the dialog is used. Text-changed handlers keep both Z boxes
+ * equal and cap both angles at 85. Paste, restore and Reset share the static Main.cont_i, and
+ * Reset also asks Handle_main to refresh its points. is_in_pol and check_edge test a point against
+ * a triangle or quadrilateral by summing signed angles.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TorviLix
+{
+    public partial class W_Exc : Form
+    {
+        /// <summary>
+        /// Handle_3dm is kept from the constructor; Handle_main is the window that Reset_Click_1
+        /// asks to refresh points.
+        /// </summary>
+        _3DM Handle_3dm;
+        Main Handle_main;
+
+        ///////////////////////////////////////////
+
+        public W_Exc(Main mhandle,_3DM fhandle, string islic, int lic_days, string lic_dat, string lic_dat2, string cod_str)
+        {
+            InitializeComponent();
+            // Set after InitializeComponent, so this colour replaces the designer's white
+            // background.
+            this.BackColor = System.Drawing.Color.FromArgb(177, 207, 235);
+            Handle_3dm = fhandle;
+            Handle_main = mhandle;
+
+            ////
+            if (islic == null)
+            {
+                MessageBox.Show("License File Not Found, visit www.vendor.example for getting a new license file", "License Message", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Application.Exit();
+
+            }
+            else
+            {
+                // Both licence dates are read as month/day/year: token 2 is the year, token 0 the
+                // month and token 1 the day.
+                DateTime license_date = new DateTime(Convert.ToInt32(lic_dat.Split('/')[2]), Convert.ToInt32(lic_dat.Split('/')[0]), Convert.ToInt32(lic_dat.Split('/')[1]));
+                DateTime today = System.DateTime.Today;
+                DateTime license_today = new DateTime(Convert.ToInt32(lic_dat2.Split('/')[2]), Convert.ToInt32(lic_dat2.Split('/')[0]), Convert.ToInt32(lic_dat2.Split('/')[1]));
+                double numberOfDays = (today - license_date).TotalDays;
+                // Expired once the whole days since lic_dat exceed lic_days, so a limit of 30
+                // still passes on day 30 and fails from day 31.
+                if (numberOfDays > lic_days)
+                {
+                    MessageBox.Show("License Expired", "License Message", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    Application.Exit();
+                }
+                // A current date earlier than lic_dat2 shows the system date message.
+                if (today < license_today)
+                {
+                    MessageBox.Show("System Date Modified", "System Message", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    Application.Exit();
+                }
+            }
+            // This comparison runs after both branches above, including when islic is null.
+            if (islic != cod_str)
+            {
+                MessageBox.Show("Incorrect License File", "License Message", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Application.Exit();
+            }
+
+
+        }
+
+        //////////
+
+        public void restore_W_Exca(string info)
+        {
+            // Fields are split on single spaces; tokens 0 and 1 are not read and tokens 2 to 12
+            // fill the boxes.
+            x1_txb.Text = info.ToString().Split(' ')[2];
+            y1_txb.Text = info.ToString().Split(' ')[3];
+            z1_txb.Text = info.ToString().Split(' ')[4];
+            x2_txb.Text = info.ToString().Split(' ')[5];
+            y2_txb.Text = info.ToString().Split(' ')[6];
+            // Z2 takes token 4, the same value as Z1, which matches the handlers that keep both Z
+            // boxes equal.
+            z2_txb.Text = info.ToString().Split(' ')[4];
+            ang1_txb.Text = info.ToString().Split(' ')[7];
+            slp1_txb.Text = info.ToString().Split(' ')[8];
+            exc_ext_txb.Text = info.ToString().Split(' ')[9];
+            ang2_txb.Text = info.ToString().Split(' ')[10];
+            slp2_txb.Text = info.ToString().Split(' ')[11];
+            // Only the exact lowercase text "true" checks the snap box; anything else clears it.
+            if(info.ToString().Split(' ')[12] == "true")
+            {
+                snap_chb.Checked = true;
+            }else
+            {
+                snap_chb.Checked = false;
+            }
+            // Same value the paste handler sets after filling both points; Reset sets it back to
+            // 0.
+            Main.cont_i = 2;
+        }
+        public void gen_da_bt_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The point counts as inside when the summed edge angles are not near zero (about ±2π for
+        /// a point inside, near 0 outside), or when check_edge finds it on an edge. With nn equal
+        /// to 3 the fourth corner is ignored and the ring closes from corner 3 back to corner 1.
+        /// </summary>
+        private bool is_in_pol(double x, double y, double x1t, double y1t, double x2t, double y2t, double x3t, double y3t, double x4t, double y4t, int nn)
+        {
+            double angle_sum = 0;
+            bool inside = false;
+
+            check_edge(x, y, x1t, y1t, x2t, y2t, ref inside, ref angle_sum);
+            check_edge(x, y, x2t, y2t, x3t, y3t, ref inside, ref angle_sum);
+            if (nn == 3)
+            {
+                check_edge(x, y, x3t, y3t, x1t, y1t, ref inside, ref angle_sum);
+            }
+            else
+            {
+                check_edge(x, y, x3t, y3t, x4t, y4t, ref inside, ref angle_sum);
+                check_edge(x, y, x4t, y4t, x1t, y1t, ref inside, ref angle_sum);
+            }
+
+            if (Math.Abs(angle_sum) > 0.1)
+            {
+                inside = true;
+            }
+            return inside;
+        }
+
+        /// <summary>
+        /// For a point (0,0) and an edge from (1,0) to (0,1), the cross product is 1, so the sign
+        /// is positive, and the dot product is 0, so acos gives π/2. Four such edges around a
+        /// square add up to 2π.
+        /// </summary>
+        private void check_edge(double x, double y, double xa, double ya, double xb, double yb, ref bool inside, ref double angle_sum)
+        {
+            double dxa = xa - x;
+            double dya = ya - y;
+            double dxb = xb - x;
+            double dyb = yb - y;
+
+            // point lying on the edge itself
+            if (xa == xb)
+            {
+                if (xa == x)
+                {
+                    if (ya > yb)
+                    {
+                        if (ya >= y && y >= yb)
+                        {
+                            inside = true;
+                        }
+                    }
+                    else if (ya <= y && y <= yb)
+                    {
+                        inside = true;
+                    }
+                }
+            }
+            else
+            {
+                // A point within 0.1 vertically of the edge's line is on the edge when its x lies
+                // between the two endpoints' x values. The four slope and direction cases below
+                // each test one ordering of xa and xb.
+                double slope = (yb - ya) / (xb - xa);
+                if (Math.Abs((x - xa) * slope + ya - y) < 0.1)
+                {
+                    if (slope >= 0 && yb >= ya && dxa <= 0 && 0 <= dxb)
+                    {
+                        inside = true;
+                    }
+                    if (slope >= 0 && ya >= yb && dxb <= 0 && 0 <= dxa)
+                    {
+                        inside = true;
+                    }
+                    if (slope < 0 && yb > ya && dxb <= 0 && 0 <= dxa)
+                    {
+                        inside = true;
+                    }
+                    if (slope < 0 && ya > yb && dxa <= 0 && 0 <= dxb)
+                    {
+                        inside = true;
+                    }
+                }
+            }
+
+            // signed angle swept by the edge as seen from the point
+            double sign = 1;
+            if (dxa * dyb - dxb * dya < 0)
+            {
+                sign = -1;
+            }
+            // When the point sits on a vertex, that edge adds no angle, which avoids dividing by a
+            // zero length.
+            if ((dxa != 0 || dya != 0) && (dxb != 0 || dyb != 0))
+            {
+                angle_sum += sign * Math.Acos((dxa * dxb + dya * dyb) / (Math.Pow(Math.Pow(dxa, 2) + Math.Pow(dya, 2), 0.5) * Math.Pow(Math.Pow(dxb, 2) + Math.Pow(dyb, 2), 0.5)));
+            }
+        }
+
+        ////////////////////////////
+
+        private void Reset_Click_1(object sender, EventArgs e)
+        {
+            x1_txb.Clear();
+            y1_txb.Clear();
+            x2_txb.Clear();
+            y2_txb.Clear();
+            z1_txb.Clear();
+            z2_txb.Clear();
+            // Only the coordinate boxes are cleared; the angles, slopes, extension and snap flag
+            // keep their values.
+            Main.cont_i = 0;
+            Handle_main.Refre_ptos();
+        }
+
+        private void paste_btn_Click_1(object sender, EventArgs e)
+        {
+            char[] endline = { '\n', '\r' }; char[] endline2 = { '\t', ' ' };
+
+            if (Clipboard.ContainsText())
+            {
+                // Splitting on both CR and LF with empty entries removed turns CRLF text into one
+                // entry per line, so the first two entries are the two points and any further
+                // lines are ignored.
+                string[] lines = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(endline, StringSplitOptions.RemoveEmptyEntries);
+                if (lines.Length >= 2)
+                {
+                    // Columns are split on tab or space without dropping empty entries, so each
+                    // column must be separated by exactly one tab or one space.
+                    x1_txb.Text = lines[0].Split(endline2)[0];
+                    y1_txb.Text = lines[0].Split(endline2)[1];
+                    z1_txb.Text = lines[0].Split(endline2)[2];
+                    x2_txb.Text = lines[1].Split(endline2)[0];
+                    y2_txb.Text = lines[1].Split(endline2)[1];
+                    z2_txb.Text = lines[1].Split(endline2)[2];
+                    Main.cont_i = 2;
+                }
+                else
+                {
+                    MessageBox.Show("Incorrect Format or Number of Lines");
+                }
+			}
+
+        }
+
+        private void ang1_txb_TextChanged(object sender, EventArgs e)
+        {
+            double angle;
+            if(double.TryParse(ang1_txb.Text, out angle) && angle>85)
+            {
+                // Writing "85" raises this handler again, but 85 is not above 85, so it stops
+                // there. Negative or unparsable text is left unchanged.
+                ang1_txb.Text = "85";
+            }
+        }
+
+        private void ang2_txb_TextChanged(object sender, EventArgs e)
+        {
+            double angle;
+            if (double.TryParse(ang2_txb.Text, out angle) && angle > 85)
+            {
+                ang2_txb.Text = "85";
+            }
+        }
+
+        private void z1_txb_TextChanged(object sender, EventArgs e)
+        {
+            // Empty text is not copied, so clearing one Z box leaves the other box unchanged.
+            if(z1_txb.Text!="")
+            {
+                z2_txb.Text = z1_txb.Text;
+            }
+        }
+
+        private void z2_txb_TextChanged(object sender, EventArgs e)
+        {
+            if (z2_txb.Text != "")
+            {
+                z1_txb.Text = z2_txb.Text;
+            }
+        }
+    }
+}
