@@ -2,7 +2,7 @@
  * Public mutable fields only, and every value stays zero until a caller assigns it.
  */
 using System.Windows.Media.Media3D;
-using static Geo_Meshing_3D.Program;
+using static Geo_Meshing.Program;
 
 public class ZoGp_Dat
 {

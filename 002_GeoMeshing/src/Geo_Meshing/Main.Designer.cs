@@ -178,6 +178,7 @@ namespace Geo_Meshing
         }
         private void Main_SizeEventHandler(object sender, EventArgs e)
         {
+#if !MONO
             if (wpfAddressCtrl2 != null)
             {
                 if (lst_pols[0] != null)
@@ -190,16 +191,20 @@ namespace Geo_Meshing
             {
                 wpfAddressCtrl3.Draw_Ini();
             }
+#endif
         }
         public void Refre_ptos()
         {
+#if !MONO
             if (wpfAddressCtrl != null)
             {
                 wpfAddressCtrl.refre2();
             }
+#endif
         }
         public void CPTu_Load(double[,] all_sp, double[,] indx, int con_ind, double perc, double bind)
         {
+#if !MONO
             if (bo_wpf)
             {
                 td_render.Controls.Remove(ctrlHost);
@@ -214,11 +219,13 @@ namespace Geo_Meshing
             ctrlHost.Child = wpfAddressCtrl3;
 
             bo_wpf = true;           
+#endif
         }
         public void Topo_Load(string typ, string file)
         {          
             if (ch_box_onoff.Checked)
             {
+#if !MONO
 
                 if (bo_wpf)
                 {
@@ -281,6 +288,7 @@ namespace Geo_Meshing
                 }
 
                 bo_wpf = true;
+#endif
             }
         }
         private void control_cor(object sender, topo_render_v7.MyControlEventArgs args)
@@ -1814,11 +1822,13 @@ namespace Geo_Meshing
             para_lm = true;
         }
 
+#if !MONO
         public static ElementHost ctrlHost;      
         private topo_render_v7.UserControl1 wpfAddressCtrl;
         private DXF_Sketcher.UserControl1 wpfAddressCtrl2;
 
         private CPTu_plot_v3.UserControl1 wpfAddressCtrl3;
+#endif
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -1,4 +1,4 @@
-namespace TorviLix
+namespace Geo_Meshing
 {
     partial class FMT
     {
@@ -147,7 +147,7 @@ namespace TorviLix
             // 
             this.pictureBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBox2.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox2.BackgroundImage = global::TorviLix.Properties.Resources.logo_grande;
+            this.pictureBox2.BackgroundImage = global::Geo_Meshing.Properties.Resources.logo_grande;
             this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox2.Location = new System.Drawing.Point(315, 588);
             this.pictureBox2.Name = "pictureBox2";

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using TerrainSelector;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     public partial class FMT : Form
     {

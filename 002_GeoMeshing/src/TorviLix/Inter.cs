@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading.Tasks;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
 	/// <summary>
 	/// Holds the Compute pipeline and both octant interpolators. The form's controls double as the
@@ -2870,7 +2870,7 @@ namespace TorviLix
 			// pictureBox1
 			// 
 			this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-			this.pictureBox1.BackgroundImage = global::TorviLix.Properties.Resources.logo_grande;
+			this.pictureBox1.BackgroundImage = global::Geo_Meshing.Properties.Resources.logo_grande;
 			this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.pictureBox1.Location = new System.Drawing.Point(11, 495);
 			this.pictureBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -2883,7 +2883,7 @@ namespace TorviLix
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = global::TorviLix.Properties.Resources.ini_background;
+			this.BackgroundImage = global::Geo_Meshing.Properties.Resources.ini_background;
 			this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.ClientSize = new System.Drawing.Size(316, 550);
 			this.Controls.Add(this.pictureBox1);

@@ -5,7 +5,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     static class Program
     {

@@ -15,7 +15,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     public partial class SCC : Form
     {

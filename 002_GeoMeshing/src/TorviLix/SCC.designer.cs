@@ -1,4 +1,4 @@
-namespace TorviLix
+namespace Geo_Meshing
 {
     partial class SCC
     {
@@ -123,7 +123,7 @@ namespace TorviLix
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = global::TorviLix.Properties.Resources.logo_grande;
+            this.pictureBox1.BackgroundImage = global::Geo_Meshing.Properties.Resources.logo_grande;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox1.Location = new System.Drawing.Point(223, 122);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -137,7 +137,7 @@ namespace TorviLix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
-            this.BackgroundImage = global::TorviLix.Properties.Resources.ini_background;
+            this.BackgroundImage = global::Geo_Meshing.Properties.Resources.ini_background;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(286, 182);
             this.Controls.Add(this.pictureBox1);

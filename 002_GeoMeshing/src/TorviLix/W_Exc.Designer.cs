@@ -1,4 +1,4 @@
-namespace TorviLix
+namespace Geo_Meshing
 {
     partial class W_Exc
     {
@@ -311,7 +311,7 @@ namespace TorviLix
             // 
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = global::TorviLix.Properties.Resources.logo_grande;
+            this.pictureBox1.BackgroundImage = global::Geo_Meshing.Properties.Resources.logo_grande;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox1.Location = new System.Drawing.Point(306, 186);
             this.pictureBox1.Name = "pictureBox1";

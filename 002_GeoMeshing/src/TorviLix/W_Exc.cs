@@ -14,7 +14,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     public partial class W_Exc : Form
     {

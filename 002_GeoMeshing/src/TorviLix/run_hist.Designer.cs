@@ -1,6 +1,6 @@
 using System;
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     partial class run_hist:System.Windows.Forms.Form
     {
@@ -92,7 +92,7 @@ namespace TorviLix
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = global::TorviLix.Properties.Resources.logo_grande;
+            this.pictureBox1.BackgroundImage = global::Geo_Meshing.Properties.Resources.logo_grande;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox1.Location = new System.Drawing.Point(191, 101);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(2);
@@ -117,7 +117,7 @@ namespace TorviLix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
-            this.BackgroundImage = global::TorviLix.Properties.Resources.ini_background;
+            this.BackgroundImage = global::Geo_Meshing.Properties.Resources.ini_background;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(243, 157);
             this.Controls.Add(this.ToEnd_chb);

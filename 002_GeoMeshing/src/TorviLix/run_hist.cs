@@ -14,7 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-namespace TorviLix
+namespace Geo_Meshing
 {
     public partial class run_hist : System.Windows.Forms.Form
     {

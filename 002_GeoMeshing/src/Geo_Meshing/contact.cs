@@ -1,0 +1,16 @@
+/*
+ * Plain form with the members its callers use; its behaviour is filled by its own issue.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace Geo_Meshing
+{
+    public class contact : Form
+    {
+
+        public contact()
+        {
+        }
+    }
+}

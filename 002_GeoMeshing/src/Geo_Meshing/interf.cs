@@ -1,0 +1,18 @@
+/*
+ * Plain form with the members its callers use; its behaviour is filled by its own issue.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace Geo_Meshing
+{
+    public class interf : Form
+    {
+        public void restore_interf(string info) { }
+        public void ge_mse_bt_Click(object sender, EventArgs e) { }
+
+        public interf(Main mhandle, string islic, int lic_days, string lic_dat, string lic_dat2, string cod_str)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * Plain form with the members its callers use; its behaviour is filled by its own issue.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace Geo_Meshing
+{
+    public class xyz_file : Form
+    {
+
+        public xyz_file(Main mhandle, string islic, int lic_days, string lic_dat, string lic_dat2, string cod_str)
+        {
+        }
+    }
+}
