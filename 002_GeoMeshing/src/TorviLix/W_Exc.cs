@@ -6,6 +6,11 @@
  * equal and cap both angles at 85. Paste, restore and Reset share the static Main.cont_i, and
  * Reset also asks Handle_main to refresh its points. is_in_pol and check_edge test a point against
  * a triangle or quadrilateral by summing signed angles.
+ * gen_da_bt_Click cuts the current top (_3DM.top_me): floor z1 on the footprint of P1-P2 extended
+ * by exc_ext to its left with the ends turned by ang1 and ang2 (a triangle where they meet);
+ * outside, the level rises by slp1 (P1's half) and slp2 (P2's half) with the distance to the
+ * footprint; new z = min(old, level). The new surface goes to _3DM as the bottom, the old top as
+ * the top, and the step is recorded in the layout restore_W_Exca reads.
  */
 using System;
 using System.ComponentModel;
@@ -108,6 +113,87 @@ namespace Geo_Meshing
         }
         public void gen_da_bt_Click(object sender, EventArgs e)
         {
+            string inp = _3DM.top_me, outp = _3DM.top_me + "_wex";
+            string[] lines = File.ReadAllLines(inp + ".gmm");
+
+            // Snap to GP: P1 and P2 move to the nearest vertex of the surface in plan.
+            if (snap_chb.Checked)
+            {
+                TextBox[] bx = { x1_txb, y1_txb, x2_txb, y2_txb };
+                for (int p = 0; p < 4; p += 2)
+                {
+                    double px = Convert.ToDouble(bx[p].Text), py = Convert.ToDouble(bx[p + 1].Text), dmin = double.MaxValue;
+                    string[] near = null;
+                    foreach (string li in lines)
+                    {
+                        string[] v = li.Split(' ');
+                        double d = Math.Pow(Convert.ToDouble(v[0]) - px, 2) + Math.Pow(Convert.ToDouble(v[1]) - py, 2);
+                        if (d < dmin) { dmin = d; near = v; }
+                    }
+                    bx[p].Text = near[0];
+                    bx[p + 1].Text = near[1];
+                }
+            }
+
+            double x1 = Convert.ToDouble(x1_txb.Text), y1 = Convert.ToDouble(y1_txb.Text), z1 = Convert.ToDouble(z1_txb.Text);
+            double x2 = Convert.ToDouble(x2_txb.Text), y2 = Convert.ToDouble(y2_txb.Text);
+            double slp1 = Convert.ToDouble(slp1_txb.Text), slp2 = Convert.ToDouble(slp2_txb.Text), ext = Convert.ToDouble(exc_ext_txb.Text);
+            double t1 = Math.Tan(Convert.ToDouble(ang1_txb.Text) * Math.PI / 180), t2 = Math.Tan(Convert.ToDouble(ang2_txb.Text) * Math.PI / 180);
+
+            // footprint: P1-P2 and the extension to its left (n), the end at P1 turned towards P2 by
+            // ang1 and the end at P2 towards P1 by ang2; a triangle when the two ends meet first
+            double len = Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+            double ux = (x2 - x1) / len, uy = (y2 - y1) / len, nx = -uy, ny = ux;
+            int nn = 4;
+            double x3, y3, x4, y4;
+            if (t1 + t2 > 0 && ext * (t1 + t2) >= len)
+            {
+                nn = 3;
+                double h = len / (t1 + t2);
+                x3 = x1 + h * (nx + ux * t1); y3 = y1 + h * (ny + uy * t1);
+                x4 = x3; y4 = y3;
+            }
+            else
+            {
+                x3 = x2 + ext * (nx - ux * t2); y3 = y2 + ext * (ny - uy * t2);
+                x4 = x1 + ext * (nx + ux * t1); y4 = y1 + ext * (ny + uy * t1);
+            }
+            // edges of the footprint with their slopes: the half at P1's end rises by slp1, at P2's by slp2
+            double mx = (x1 + x2) / 2, my = (y1 + y2) / 2, fx = (x3 + x4) / 2, fy = (y3 + y4) / 2;
+            double[,] edg = { { x1, y1, mx, my, slp1 }, { mx, my, x2, y2, slp2 }, { x2, y2, x3, y3, slp2 }, { x3, y3, fx, fy, slp2 }, { fx, fy, x4, y4, slp1 }, { x4, y4, x1, y1, slp1 } };
+
+            StreamWriter sw = File.CreateText(outp + ".gmm");
+            foreach (string li in lines)
+            {
+                double x = Convert.ToDouble(li.Split(' ')[0]), y = Convert.ToDouble(li.Split(' ')[1]), z = Convert.ToDouble(li.Split(' ')[2]);
+                double lev = z1;
+                if (!is_in_pol(x, y, x1, y1, x2, y2, x3, y3, x4, y4, nn))
+                {
+                    lev = double.MaxValue;
+                    for (int k = 0; k < 6; k++)
+                    {
+                        double ex = edg[k, 2] - edg[k, 0], ey = edg[k, 3] - edg[k, 1], l2 = ex * ex + ey * ey;
+                        double t = l2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((x - edg[k, 0]) * ex + (y - edg[k, 1]) * ey) / l2));
+                        double d = Math.Sqrt(Math.Pow(x - edg[k, 0] - t * ex, 2) + Math.Pow(y - edg[k, 1] - t * ey, 2));
+                        lev = Math.Min(lev, z1 + edg[k, 4] * d);
+                    }
+                }
+                sw.WriteLine(x.ToString() + " " + y.ToString() + " " + Math.Min(z, lev).ToString());
+            }
+            sw.Close();
+
+            _3DM.top_me = inp + ".gmm"; Handle_3dm.change_top_txb(Path.GetFileName(_3DM.top_me));
+            _3DM.top_me = inp;
+            _3DM.bot_me = outp + ".gmm"; Handle_3dm.change_bot_txb(Path.GetFileName(_3DM.bot_me));
+            _3DM.bot_me = outp;
+            Handle_main._3dmm.Show();
+
+            string snap = "false";
+            if (snap_chb.Checked) { snap = "true"; }
+            Handle_main.addhist("WEX " + Handle_main.Rem_Spa(outp) + " " + x1_txb.Text + " " + y1_txb.Text + " " + z1_txb.Text + " " + x2_txb.Text + " " + y2_txb.Text + " " + ang1_txb.Text + " " + slp1_txb.Text + " " + exc_ext_txb.Text + " " + ang2_txb.Text + " " + slp2_txb.Text + " " + snap);
+            Handle_main.refre_hist();
+            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
+            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
         }
 
         /// <summary>
