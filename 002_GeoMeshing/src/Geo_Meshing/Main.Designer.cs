@@ -599,6 +599,7 @@ namespace Geo_Meshing
                 Application.Exit();
             }
 
+            reset_forms();
             xyzf = new xyz_file(this, islic, lic_days, lic_dat, lic_dat2, cod_str);
             cont_i = 0;
             Tool_pnl.Controls.Clear();

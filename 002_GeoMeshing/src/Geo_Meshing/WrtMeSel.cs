@@ -86,10 +86,10 @@ namespace Geo_Meshing
             // Load which (Export) surfaces or meshes to display in the listing
 
             Load_MeSu(mini, Math.Min(mfin, Main.calme));
-            // The designer already sets Checked to true, so only false changes the value and
-            // raises CheckedChanged, which clears every selection.
+            // The designer already sets Checked to true; false is set with CheckedChanged
+            // unhooked, so a new page keeps the flags instead of clearing every selection.
             if (chbl) { sel_all_chb.Checked = true; }
-            else { sel_all_chb.Checked = false; }
+            else { sel_all_chb.CheckedChanged -= sel_all_chb_CheckedChanged; sel_all_chb.Checked = false; sel_all_chb.CheckedChanged += sel_all_chb_CheckedChanged; }
 
         }
 
