@@ -1860,6 +1860,7 @@ namespace Geo_Meshing
             wexc = null;
             hst_lst = null;
             fmt = null;
+            xyzf = null;
         }
                
         public void ini_hist()
