@@ -65,12 +65,12 @@ namespace Geo_Meshing
             string[] tok = info.Split(' ');
             sur_in = Handle_main.Add_Spa(tok[1]);
             sur_txb.Text = Path.GetFileName(sur_in + ".gmm");
-            Main.cont_i = Fill.put_casi(this, tok, 3, 90);
+            Su_Pol.set_casi(this, tok, 3, 90);
         }
 
         public void ge_po_ex_bt_Click(object sender, EventArgs e)
         {
-            List<double[]> pol = Fill.get_casi(this, 90, 3);
+            List<double[]> pol = Su_Pol.rd_casi(this, 90, 3);
             if (pol.Count < 3)
             {
                 MessageBox.Show("The polygon needs at least 3 points");
@@ -82,7 +82,7 @@ namespace Geo_Meshing
 
             Fill.new_sur(inp, outp, (x, y, z) => Math.Min(z, Handle_fill.pol_lev(x, y, z, pol)));
             Fill.hand_pair(Handle_main, Handle_3dm, inp, outp);
-            Fill.rec_step(Handle_main, "EXC " + Handle_main.Rem_Spa(inp) + " " + Handle_main.Rem_Spa(outp) + Fill.casi_rec(pol));
+            Fill.rec_step(Handle_main, "EXC " + Handle_main.Rem_Spa(inp) + " " + Handle_main.Rem_Spa(outp) + Su_Pol.casi_str(pol));
         }
 
         private void op_sur_bt_Click(object sender, EventArgs e)
@@ -92,12 +92,13 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Fill.paste_casi(this, 90, 3);
+            Su_Pol.pas_casi(this, 90, 3);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Fill.reset_casi(this, 90, Handle_main);
+            Su_Pol.cl_casi(this, 90);
+            Handle_main.Refre_ptos();
         }
     }
 }

@@ -4,8 +4,9 @@
  * vertex inside the polygon or on its edge gets the inverse-distance-squared mean z of the polygon
  * points, new z = max(old, that). The new surface <input>_FIL.gmm keeps the triangles and changes z;
  * 3D Meshing gets it as top with the input as bottom. Record: FIL <input> <output> x y z ...
- * The static members at the end are shared by Fill, Exca, LFill and MSE: the point boxes, the
- * polygon and IDS rules, the surface rewrite, the hand-over to 3D Meshing and the history record.
+ * The static members at the end are shared by Fill, Exca, LFill and MSE: the IDS rule, opening the
+ * input, the surface rewrite, the hand-over to 3D Meshing and the history record (the point boxes
+ * and the polygon test are Su_Pol's).
  */
 using System;
 using System.Collections.Generic;
@@ -64,12 +65,12 @@ namespace Geo_Meshing
             string[] tok = info.Split(' ');
             sur_in = Handle_main.Add_Spa(tok[1]);
             sur_txb.Text = Path.GetFileName(sur_in + ".gmm");
-            Main.cont_i = put_casi(this, tok, 3, 90);
+            Su_Pol.set_casi(this, tok, 3, 90);
         }
 
         public void ge_po_ex_bt_Click(object sender, EventArgs e)
         {
-            List<double[]> pol = get_casi(this, 90, 3);
+            List<double[]> pol = Su_Pol.rd_casi(this, 90, 3);
             if (pol.Count < 3)
             {
                 MessageBox.Show("The polygon needs at least 3 points");
@@ -81,7 +82,7 @@ namespace Geo_Meshing
 
             new_sur(inp, outp, (x, y, z) => Math.Max(z, pol_lev(x, y, z, pol)));
             hand_pair(Handle_main, Handle_3dm, outp, inp);
-            rec_step(Handle_main, "FIL " + Handle_main.Rem_Spa(inp) + " " + Handle_main.Rem_Spa(outp) + casi_rec(pol));
+            rec_step(Handle_main, "FIL " + Handle_main.Rem_Spa(inp) + " " + Handle_main.Rem_Spa(outp) + Su_Pol.casi_str(pol));
         }
 
         /// <summary>
@@ -90,7 +91,7 @@ namespace Geo_Meshing
         /// </summary>
         public double pol_lev(double x, double y, double z, List<double[]> pol)
         {
-            if (in_pol(x, y, pol)) { return ids_z(x, y, pol); }
+            if (Su_Pol.in_pol(x, y, pol)) { return ids_z(x, y, pol); }
             return z;
         }
 
@@ -101,99 +102,16 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            paste_casi(this, 90, 3);
+            Su_Pol.pas_casi(this, 90, 3);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            reset_casi(this, 90, Handle_main);
+            Su_Pol.cl_casi(this, 90);
+            Handle_main.Refre_ptos();
         }
 
         //////////////////////////// shared by Fill, Exca, LFill and MSE
-
-        /// <summary>
-        /// The points of boxes casi1..casiN taken dim at a time; the list ends at the first empty box.
-        /// </summary>
-        public static List<double[]> get_casi(Form f, int n, int dim)
-        {
-            List<double[]> pts = new List<double[]>();
-            for (int i = 1; i + dim - 1 <= n; i += dim)
-            {
-                double[] p = new double[dim];
-                for (int k = 0; k < dim; k++)
-                {
-                    string t = f.Controls.Find("casi" + (i + k).ToString(), true)[0].Text.Trim();
-                    if (t == "") { return pts; }
-                    p[k] = Convert.ToDouble(t);
-                }
-                pts.Add(p);
-            }
-            return pts;
-        }
-
-        /// <summary>
-        /// Puts the record tokens from index ini on into casi1, casi2, ...; returns the boxes filled
-        /// (the next pick of Main.control_cor goes to the box after them).
-        /// </summary>
-        public static int put_casi(Form f, string[] tok, int ini, int n)
-        {
-            int c = 0;
-            for (int i = ini; i < tok.Length && c < n; i++)
-            {
-                c++;
-                f.Controls.Find("casi" + c.ToString(), true)[0].Text = tok[i];
-            }
-            return c;
-        }
-
-        public static string casi_rec(List<double[]> pts)
-        {
-            string s = "";
-            foreach (double[] p in pts)
-            {
-                foreach (double v in p) { s += " " + v.ToString(); }
-            }
-            return s;
-        }
-
-        /// <summary>
-        /// Clipboard lines "x y z" (or "x y") fill the boxes from casi1, as W_Exc's paste does.
-        /// </summary>
-        public static void paste_casi(Form f, int n, int dim)
-        {
-            char[] endline = { '\n', '\r' }; char[] endline2 = { '\t', ' ' };
-
-            if (Clipboard.ContainsText())
-            {
-                string[] lines = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(endline, StringSplitOptions.RemoveEmptyEntries);
-                int c = 0;
-                foreach (string l in lines)
-                {
-                    string[] t = l.Split(endline2, StringSplitOptions.RemoveEmptyEntries);
-                    if (t.Length < dim || c + dim > n)
-                    {
-                        MessageBox.Show("Incorrect Format or Number of Lines");
-                        return;
-                    }
-                    for (int k = 0; k < dim; k++)
-                    {
-                        c++;
-                        f.Controls.Find("casi" + c.ToString(), true)[0].Text = t[k];
-                    }
-                }
-                Main.cont_i = c;
-            }
-        }
-
-        public static void reset_casi(Form f, int n, Main m)
-        {
-            for (int i = 1; i <= n; i++)
-            {
-                f.Controls.Find("casi" + i.ToString(), true)[0].Text = "";
-            }
-            Main.cont_i = 0;
-            m.Refre_ptos();
-        }
 
         /// <summary>
         /// Opens a surface: returns its path without .gmm and shows its name; Cancel keeps cur.
@@ -224,26 +142,6 @@ namespace Geo_Meshing
                 return null;
             }
             return inp;
-        }
-
-        /// <summary>
-        /// Inside the polygon (x, y of each point) or within 0.01 of its edge (the precision of a
-        /// picked point) counts as inside.
-        /// </summary>
-        public static bool in_pol(double x, double y, List<double[]> pol)
-        {
-            bool inside = false;
-            for (int i = 0, j = pol.Count - 1; i < pol.Count; j = i++)
-            {
-                double xa = pol[j][0], ya = pol[j][1], xb = pol[i][0], yb = pol[i][1];
-                double len2 = (xb - xa) * (xb - xa) + (yb - ya) * (yb - ya);
-                double t = len2 > 0 ? ((x - xa) * (xb - xa) + (y - ya) * (yb - ya)) / len2 : 0;
-                t = Math.Max(0, Math.Min(1, t));
-                if (Math.Pow(x - xa - t * (xb - xa), 2) + Math.Pow(y - ya - t * (yb - ya), 2) <= 0.0001) { return true; }
-                // crossings of the ray from (x, y) towards +x
-                if ((ya > y) != (yb > y) && x < xa + (y - ya) * (xb - xa) / (yb - ya)) { inside = !inside; }
-            }
-            return inside;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@
  * <bot>_fin, handed to 3D Meshing. Record: FIN <out top> <out bot> <top> <bot> x1 y1 x2 y2 ...
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -63,18 +64,18 @@ namespace Geo_Meshing
             bot_su = Handle_main.Add_Spa(tok[4]);
             top_txb.Text = Path.GetFileName(top_su + ".gmm");
             bot_txb.Text = Path.GetFileName(bot_su + ".gmm");
-            Su_Pol.set_casi(this, tok, 5);
+            Su_Pol.set_casi(this, tok, 5, 60);
         }
 
         public void ge_mse_bt_Click(object sender, EventArgs e)
         {
-            double[] px, py;
-            if (Su_Pol.rd_casi(this, out px, out py) < 3) { MessageBox.Show("At least 3 points are needed"); return; }
+            List<double[]> pol = Su_Pol.rd_casi(this, 60, 2);
+            if (pol.Count < 3) { MessageBox.Show("At least 3 points are needed"); return; }
             if (!File.Exists(top_su + ".gmm") || !File.Exists(bot_su + ".gmm")) { MessageBox.Show("Open the top and the bottom surfaces"); return; }
             double[,] top = Su_Pol.rd_gmm(top_su), bot = Su_Pol.rd_gmm(bot_su);
             if (top.GetLength(0) != bot.GetLength(0)) { MessageBox.Show("The top and the bottom surfaces do not pair"); return; }
 
-            fine(ref top, ref bot, px, py);
+            fine(ref top, ref bot, pol);
             string o_top = top_su + "_fin", o_bot = bot_su + "_fin";
             Su_Pol.wr_gmm(o_top, top);
             Su_Pol.wr_gmm(o_bot, bot);
@@ -87,20 +88,20 @@ namespace Geo_Meshing
                 Handle_main._3dmm.Show();
             }
 
-            Handle_main.addhist("FIN " + Handle_main.Rem_Spa(o_top) + " " + Handle_main.Rem_Spa(o_bot) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(bot_su) + Su_Pol.casi_str(px, py));
+            Handle_main.addhist("FIN " + Handle_main.Rem_Spa(o_top) + " " + Handle_main.Rem_Spa(o_bot) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(bot_su) + Su_Pol.casi_str(pol));
             Handle_main.refre_hist();
             if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
             Handle_main.lsbo_hist.SetSelected(Main.seli, true);
         }
 
         // splits the triangles whose centroid lies inside alike in both surfaces; returns how many
-        public static int fine(ref double[,] top, ref double[,] bot, double[] px, double[] py)
+        public static int fine(ref double[,] top, ref double[,] bot, List<double[]> pol)
         {
             int nt = top.GetLength(0) / 3, ns = 0;
             bool[] sp = new bool[nt];
             for (int t = 0; t < nt; t++)
             {
-                sp[t] = Su_Pol.in_pol((top[3 * t, 0] + top[3 * t + 1, 0] + top[3 * t + 2, 0]) / 3, (top[3 * t, 1] + top[3 * t + 1, 1] + top[3 * t + 2, 1]) / 3, px, py);
+                sp[t] = Su_Pol.in_pol((top[3 * t, 0] + top[3 * t + 1, 0] + top[3 * t + 2, 0]) / 3, (top[3 * t, 1] + top[3 * t + 1, 1] + top[3 * t + 2, 1]) / 3, pol);
                 if (sp[t]) { ns++; }
             }
             top = spl4(top, sp, ns);
@@ -158,12 +159,12 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Su_Pol.pas_casi(this);
+            Su_Pol.pas_casi(this, 60, 2);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Su_Pol.cl_casi(this);
+            Su_Pol.cl_casi(this, 60);
             Handle_main.Refre_ptos();
         }
     }

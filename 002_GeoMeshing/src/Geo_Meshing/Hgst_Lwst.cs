@@ -6,6 +6,7 @@
  * old (Add) or top old / bottom new (Subtract). Record: ADD|SUB <output> <surface> <second> x1 y1 ...
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -66,13 +67,13 @@ namespace Geo_Meshing
             sec_su = Handle_main.Add_Spa(tok[3]);
             top_txb.Text = Path.GetFileName(top_su + ".gmm");
             sec_txb.Text = Path.GetFileName(sec_su + ".gmm");
-            Su_Pol.set_casi(this, tok, 4);
+            Su_Pol.set_casi(this, tok, 4, 60);
         }
 
         public void ge_mse_bt_Click(object sender, EventArgs e)
         {
-            double[] px, py;
-            if (Su_Pol.rd_casi(this, out px, out py) < 3) { MessageBox.Show("At least 3 points are needed"); return; }
+            List<double[]> pol = Su_Pol.rd_casi(this, 60, 2);
+            if (pol.Count < 3) { MessageBox.Show("At least 3 points are needed"); return; }
             if (!File.Exists(top_su + ".gmm") || !File.Exists(sec_su + ".gmm")) { MessageBox.Show("Open the surface and the second surface"); return; }
             double[,] su = Su_Pol.rd_gmm(top_su), se = Su_Pol.rd_gmm(sec_su);
             bool add = add_rb.Checked;
@@ -80,7 +81,7 @@ namespace Geo_Meshing
             for (int i = 0; i < su.GetLength(0); i++)
             {
                 double z2 = 0;
-                if (Su_Pol.in_pol(su[i, 0], su[i, 1], px, py) && Su_Pol.z_on(se, su[i, 0], su[i, 1], ref z2))
+                if (Su_Pol.in_pol(su[i, 0], su[i, 1], pol) && Su_Pol.z_on(se, su[i, 0], su[i, 1], ref z2))
                 {
                     su[i, 2] = add ? Math.Max(su[i, 2], z2) : Math.Min(su[i, 2], z2);
                 }
@@ -95,7 +96,7 @@ namespace Geo_Meshing
             _3DM.bot_me = n_bot;
             Handle_main._3dmm.Show();
 
-            Handle_main.addhist((add ? "ADD " : "SUB ") + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(sec_su) + Su_Pol.casi_str(px, py));
+            Handle_main.addhist((add ? "ADD " : "SUB ") + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(sec_su) + Su_Pol.casi_str(pol));
             Handle_main.refre_hist();
             if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
             Handle_main.lsbo_hist.SetSelected(Main.seli, true);
@@ -127,12 +128,12 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Su_Pol.pas_casi(this);
+            Su_Pol.pas_casi(this, 60, 2);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Su_Pol.cl_casi(this);
+            Su_Pol.cl_casi(this, 60);
             Handle_main.Refre_ptos();
         }
     }

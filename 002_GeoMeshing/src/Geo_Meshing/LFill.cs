@@ -70,12 +70,12 @@ namespace Geo_Meshing
             sur_txb.Text = Path.GetFileName(sur_in + ".gmm");
             wid_txb.Text = tok[3];
             slp_txb.Text = tok[4];
-            Main.cont_i = Fill.put_casi(this, tok, 5, 90);
+            Su_Pol.set_casi(this, tok, 5, 90);
         }
 
         public void ge_po_lfi_bt_Click(object sender, EventArgs e)
         {
-            List<double[]> lin = Fill.get_casi(this, 90, 3);
+            List<double[]> lin = Su_Pol.rd_casi(this, 90, 3);
             if (lin.Count < 2)
             {
                 MessageBox.Show("The line needs at least 2 points");
@@ -91,7 +91,7 @@ namespace Geo_Meshing
             Fill.hand_pair(Handle_main, Handle_3dm, outp, inp);
             string paths = Handle_main.Rem_Spa(inp) + " " + Handle_main.Rem_Spa(outp);
             if (kind == "DAM") { paths = Handle_main.Rem_Spa(outp) + " " + Handle_main.Rem_Spa(inp); }
-            Fill.rec_step(Handle_main, kind + " " + paths + " " + wid.ToString() + " " + slp.ToString() + Fill.casi_rec(lin));
+            Fill.rec_step(Handle_main, kind + " " + paths + " " + wid.ToString() + " " + slp.ToString() + Su_Pol.casi_str(lin));
         }
 
         /// <summary>
@@ -121,12 +121,13 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Fill.paste_casi(this, 90, 3);
+            Su_Pol.pas_casi(this, 90, 3);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Fill.reset_casi(this, 90, Handle_main);
+            Su_Pol.cl_casi(this, 90);
+            Handle_main.Refre_ptos();
         }
     }
 }

@@ -63,12 +63,12 @@ namespace Geo_Meshing
             sur_in = Handle_main.Add_Spa(tok[2]);
             sur_txb.Text = Path.GetFileName(sur_in + ".gmm");
             elev_txb.Text = tok[3];
-            Main.cont_i = Fill.put_casi(this, tok, 4, 60);
+            Su_Pol.set_casi(this, tok, 4, 60);
         }
 
         public void ge_mse_bt_Click(object sender, EventArgs e)
         {
-            List<double[]> pol = Fill.get_casi(this, 60, 2);
+            List<double[]> pol = Su_Pol.rd_casi(this, 60, 2);
             if (pol.Count < 3)
             {
                 MessageBox.Show("The polygon needs at least 3 points");
@@ -79,9 +79,9 @@ namespace Geo_Meshing
             if (inp == null) { return; }
             string outp = inp + "_MSE";
 
-            Fill.new_sur(inp, outp, (x, y, z) => Fill.in_pol(x, y, pol) ? Math.Max(z, elev) : z);
+            Fill.new_sur(inp, outp, (x, y, z) => Su_Pol.in_pol(x, y, pol) ? Math.Max(z, elev) : z);
             Fill.hand_pair(Handle_main, Handle_3dm, outp, inp);
-            Fill.rec_step(Handle_main, "MSE " + Handle_main.Rem_Spa(outp) + " " + Handle_main.Rem_Spa(inp) + " " + elev.ToString() + Fill.casi_rec(pol));
+            Fill.rec_step(Handle_main, "MSE " + Handle_main.Rem_Spa(outp) + " " + Handle_main.Rem_Spa(inp) + " " + elev.ToString() + Su_Pol.casi_str(pol));
         }
 
         private void op_sur_bt_Click(object sender, EventArgs e)
@@ -91,12 +91,13 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Fill.paste_casi(this, 60, 2);
+            Su_Pol.pas_casi(this, 60, 2);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Fill.reset_casi(this, 60, Handle_main);
+            Su_Pol.cl_casi(this, 60);
+            Handle_main.Refre_ptos();
         }
     }
 }

@@ -1,10 +1,13 @@
 /*
- * What Finer, interf and Hgst_Lwst share: the polygon of the casi1..casi60 boxes (x, y pairs, ending
- * at the first empty box; Paste and Reset as W_Exc has them), reading a .gmm surface, and the point
- * in polygon / point in triangle tests (a point on an edge counts as inside), with the z of a
- * surface at a point taken from the first triangle that contains it.
+ * The point boxes and the polygon every surface tool shares (Fill, Exca, LFill, MSE, Finer, interf,
+ * Hgst_Lwst, Hor_Finer, xyz_file): the boxes casi1..casiN on a scrolling panel, read as points of dim
+ * values (x, y or x, y, z) up to the first empty box, written into a record, put back from one,
+ * Paste and Reset; reading and writing a .gmm surface; the point in polygon test (a point on an edge
+ * or within 0.01 of it, the precision of a picked point, counts as inside) and the z of a surface at
+ * a point taken from the first triangle that contains it.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -31,20 +34,20 @@ namespace Geo_Meshing
             w.Close();
         }
 
-        public static bool in_pol(double x, double y, double[] px, double[] py)
+        public static bool in_pol(double x, double y, List<double[]> pol)
         {
-            bool ins = false;
-            for (int i = 0, j = px.Length - 1; i < px.Length; j = i++)
+            bool inside = false;
+            for (int i = 0, j = pol.Count - 1; i < pol.Count; j = i++)
             {
-                double dx = px[i] - px[j], dy = py[i] - py[j];
-                if (Math.Abs(dx * (y - py[j]) - dy * (x - px[j])) <= 1e-9 * (dx * dx + dy * dy) &&
-                    x >= Math.Min(px[i], px[j]) && x <= Math.Max(px[i], px[j]) && y >= Math.Min(py[i], py[j]) && y <= Math.Max(py[i], py[j]))
-                {
-                    return true;
-                }
-                if ((py[i] > y) != (py[j] > y) && x < dx * (y - py[j]) / dy + px[j]) { ins = !ins; }
+                double xa = pol[j][0], ya = pol[j][1], xb = pol[i][0], yb = pol[i][1];
+                double len2 = (xb - xa) * (xb - xa) + (yb - ya) * (yb - ya);
+                double t = len2 > 0 ? ((x - xa) * (xb - xa) + (y - ya) * (yb - ya)) / len2 : 0;
+                t = Math.Max(0, Math.Min(1, t));
+                if (Math.Pow(x - xa - t * (xb - xa), 2) + Math.Pow(y - ya - t * (yb - ya), 2) <= 0.0001) { return true; }
+                // crossings of the ray from (x, y) towards +x
+                if ((ya > y) != (yb > y) && x < xa + (y - ya) * (xb - xa) / (yb - ya)) { inside = !inside; }
             }
-            return ins;
+            return inside;
         }
 
         // z of the surface at (x, y) from the triangle (rows t..t+2) that contains it; false when none does
@@ -67,74 +70,98 @@ namespace Geo_Meshing
             return false;
         }
 
-        // the picked points up to the first empty box
-        public static int rd_casi(Form f, out double[] px, out double[] py)
+        // the texts of the points in casi1..casiN, dim boxes a point, up to the first empty box
+        public static List<string[]> casi_txt(Form f, int n, int dim)
         {
-            int n = 0;
-            while (n < 30 && f.Controls.Find("casi" + (2 * n + 1), true)[0].Text != "" && f.Controls.Find("casi" + (2 * n + 2), true)[0].Text != "") { n++; }
-            px = new double[n]; py = new double[n];
-            for (int i = 0; i < n; i++)
+            List<string[]> pts = new List<string[]>();
+            for (int i = 1; i + dim - 1 <= n; i += dim)
             {
-                px[i] = Convert.ToDouble(f.Controls.Find("casi" + (2 * i + 1), true)[0].Text);
-                py[i] = Convert.ToDouble(f.Controls.Find("casi" + (2 * i + 2), true)[0].Text);
+                string[] p = new string[dim];
+                for (int k = 0; k < dim; k++)
+                {
+                    p[k] = f.Controls.Find("casi" + (i + k), true)[0].Text.Trim();
+                    if (p[k] == "") { return pts; }
+                }
+                pts.Add(p);
             }
-            return n;
+            return pts;
         }
 
-        public static string casi_str(double[] px, double[] py)
+        public static List<double[]> rd_casi(Form f, int n, int dim)
+        {
+            List<double[]> pts = new List<double[]>();
+            foreach (string[] t in casi_txt(f, n, dim)) { pts.Add(Array.ConvertAll(t, Convert.ToDouble)); }
+            return pts;
+        }
+
+        public static string casi_str(List<double[]> pts)
         {
             string s = "";
-            for (int i = 0; i < px.Length; i++) { s += " " + px[i].ToString() + " " + py[i].ToString(); }
+            foreach (double[] p in pts)
+            {
+                foreach (double v in p) { s += " " + v.ToString(); }
+            }
             return s;
         }
 
         // fills the boxes from the record tokens fi.. and sets Main.cont_i to the boxes filled
-        public static void set_casi(Form f, string[] tok, int fi)
+        public static void set_casi(Form f, string[] tok, int fi, int n)
         {
-            cl_casi(f);
-            for (int i = fi; i < tok.Length && i - fi < 60; i++) { f.Controls.Find("casi" + (i - fi + 1), true)[0].Text = tok[i]; }
-            Main.cont_i = Math.Min(tok.Length - fi, 60);
+            cl_casi(f, n);
+            for (int i = fi; i < tok.Length && i - fi < n; i++) { f.Controls.Find("casi" + (i - fi + 1), true)[0].Text = tok[i]; }
+            Main.cont_i = Math.Min(tok.Length - fi, n);
         }
 
-        public static void cl_casi(Form f)
+        public static void cl_casi(Form f, int n)
         {
-            for (int i = 1; i <= 60; i++) { f.Controls.Find("casi" + i, true)[0].Text = ""; }
+            for (int i = 1; i <= n; i++) { f.Controls.Find("casi" + i, true)[0].Text = ""; }
             Main.cont_i = 0;
         }
 
-        public static void pas_casi(Form f)
+        // clipboard lines "x y" (or "x y z") fill the boxes from casi1, as W_Exc's paste does
+        public static void pas_casi(Form f, int n, int dim)
         {
             char[] endline = { '\n', '\r' }; char[] endline2 = { '\t', ' ' };
             if (Clipboard.ContainsText())
             {
                 string[] lines = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(endline, StringSplitOptions.RemoveEmptyEntries);
-                cl_casi(f);
-                for (int i = 0; i < lines.Length && i < 30; i++)
+                cl_casi(f, n);
+                int c = 0;
+                foreach (string l in lines)
                 {
-                    f.Controls.Find("casi" + (2 * i + 1), true)[0].Text = lines[i].Split(endline2)[0];
-                    f.Controls.Find("casi" + (2 * i + 2), true)[0].Text = lines[i].Split(endline2)[1];
-                    Main.cont_i = 2 * i + 2;
+                    string[] t = l.Split(endline2, StringSplitOptions.RemoveEmptyEntries);
+                    if (t.Length < dim || c + dim > n)
+                    {
+                        MessageBox.Show("Incorrect Format or Number of Lines");
+                        return;
+                    }
+                    for (int k = 0; k < dim; k++)
+                    {
+                        c++;
+                        f.Controls.Find("casi" + c, true)[0].Text = t[k];
+                    }
+                    Main.cont_i = c;
                 }
             }
         }
 
-        // the 60 boxes in rows of x, y on a scrolling panel
-        public static void mk_casi(Panel p)
+        // the n boxes in rows of cols (x, y or x, y, z), each row labelled P1, P2, ...
+        public static void mk_casi(Panel p, int n, int cols)
         {
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < n; i++)
             {
                 TextBox t = new TextBox();
                 t.Name = "casi" + (i + 1);
-                t.Location = new System.Drawing.Point(28 + (i % 2) * 84, 4 + (i / 2) * 24);
+                t.Location = new System.Drawing.Point(28 + (i % cols) * 84, 4 + (i / cols) * 24);
                 t.Size = new System.Drawing.Size(76, 20);
                 t.TabIndex = 100 + i;
                 p.Controls.Add(t);
-                if (i % 2 == 0)
+                if (i % cols == 0)
                 {
                     Label l = new Label();
                     l.AutoSize = true;
-                    l.Location = new System.Drawing.Point(2, 7 + (i / 2) * 24);
-                    l.Text = "P" + (i / 2 + 1);
+                    l.Location = new System.Drawing.Point(2, 7 + (i / cols) * 24);
+                    l.Text = "P" + (i / cols + 1);
                     p.Controls.Add(l);
                 }
             }

@@ -4,6 +4,7 @@
  * <surface>_int. Record: INT <interface> <surface> x1 y1 x2 y2 ...
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -59,13 +60,13 @@ namespace Geo_Meshing
             string[] tok = info.Split(' ');
             top_su = Handle_main.Add_Spa(tok[2]);
             top_txb.Text = Path.GetFileName(top_su + ".gmm");
-            Su_Pol.set_casi(this, tok, 3);
+            Su_Pol.set_casi(this, tok, 3, 60);
         }
 
         public void ge_mse_bt_Click(object sender, EventArgs e)
         {
-            double[] px, py;
-            if (Su_Pol.rd_casi(this, out px, out py) < 3) { MessageBox.Show("At least 3 points are needed"); return; }
+            List<double[]> pol = Su_Pol.rd_casi(this, 60, 2);
+            if (pol.Count < 3) { MessageBox.Show("At least 3 points are needed"); return; }
             if (!File.Exists(top_su + ".gmm")) { MessageBox.Show("Open the surface"); return; }
             double[,] su = Su_Pol.rd_gmm(top_su);
 
@@ -73,14 +74,14 @@ namespace Geo_Meshing
             StreamWriter w = File.CreateText(o_su + ".gmm");
             for (int t = 0; t + 2 < su.GetLength(0); t += 3)
             {
-                if (Su_Pol.in_pol((su[t, 0] + su[t + 1, 0] + su[t + 2, 0]) / 3, (su[t, 1] + su[t + 1, 1] + su[t + 2, 1]) / 3, px, py))
+                if (Su_Pol.in_pol((su[t, 0] + su[t + 1, 0] + su[t + 2, 0]) / 3, (su[t, 1] + su[t + 1, 1] + su[t + 2, 1]) / 3, pol))
                 {
                     for (int r = t; r < t + 3; r++) { w.WriteLine(su[r, 0].ToString() + " " + su[r, 1].ToString() + " " + su[r, 2].ToString()); }
                 }
             }
             w.Close();
 
-            Handle_main.addhist("INT " + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + Su_Pol.casi_str(px, py));
+            Handle_main.addhist("INT " + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + Su_Pol.casi_str(pol));
             Handle_main.refre_hist();
             if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
             Handle_main.lsbo_hist.SetSelected(Main.seli, true);
@@ -100,12 +101,12 @@ namespace Geo_Meshing
 
         private void paste_btn_Click(object sender, EventArgs e)
         {
-            Su_Pol.pas_casi(this);
+            Su_Pol.pas_casi(this, 60, 2);
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            Su_Pol.cl_casi(this);
+            Su_Pol.cl_casi(this, 60);
             Handle_main.Refre_ptos();
         }
     }

@@ -23,6 +23,7 @@ namespace Geo_Meshing
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
+            this.pts_pnl = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             // 
             // sav_bt
@@ -58,7 +59,7 @@ namespace Geo_Meshing
             this.label1.AutoSize = true;
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.ForeColor = System.Drawing.Color.Black;
-            this.label1.Location = new System.Drawing.Point(40, 50);
+            this.label1.Location = new System.Drawing.Point(59, 50);
             this.label1.Name = "label1";
             this.label1.TabIndex = 2;
             this.label1.Text = "X";
@@ -68,7 +69,7 @@ namespace Geo_Meshing
             this.label2.AutoSize = true;
             this.label2.BackColor = System.Drawing.Color.Transparent;
             this.label2.ForeColor = System.Drawing.Color.Black;
-            this.label2.Location = new System.Drawing.Point(126, 50);
+            this.label2.Location = new System.Drawing.Point(143, 50);
             this.label2.Name = "label2";
             this.label2.TabIndex = 3;
             this.label2.Text = "Y";
@@ -78,22 +79,18 @@ namespace Geo_Meshing
             this.label3.AutoSize = true;
             this.label3.BackColor = System.Drawing.Color.Transparent;
             this.label3.ForeColor = System.Drawing.Color.Black;
-            this.label3.Location = new System.Drawing.Point(212, 50);
+            this.label3.Location = new System.Drawing.Point(227, 50);
             this.label3.Name = "label3";
             this.label3.TabIndex = 4;
             this.label3.Text = "Z";
             // 
-            // casi1..casi90: row i holds x, y, z of point i + 1
+            // pts_pnl: casi1..casi90, row i holds x, y, z of point i + 1; the form scrolls
             // 
-            for (int i = 1; i <= 90; i++)
-            {
-                this.casi[i] = new System.Windows.Forms.TextBox();
-                this.casi[i].Location = new System.Drawing.Point(12 + 86 * ((i - 1) % 3), 70 + 25 * ((i - 1) / 3));
-                this.casi[i].Name = "casi" + i.ToString();
-                this.casi[i].Size = new System.Drawing.Size(80, 20);
-                this.casi[i].TabIndex = 10 + i;
-                this.Controls.Add(this.casi[i]);
-            }
+            this.pts_pnl.Location = new System.Drawing.Point(0, 66);
+            this.pts_pnl.Name = "pts_pnl";
+            this.pts_pnl.Size = new System.Drawing.Size(280, 724);
+            this.pts_pnl.TabIndex = 11;
+            Su_Pol.mk_casi(this.pts_pnl, 90, 3);
             this.AutoScroll = true;
             // 
             // xyz_file
@@ -106,6 +103,7 @@ namespace Geo_Meshing
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
+            this.Controls.Add(this.pts_pnl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Name = "xyz_file";
             this.Text = "Selected Coordinates";
@@ -121,6 +119,6 @@ namespace Geo_Meshing
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox[] casi = new System.Windows.Forms.TextBox[91];
+        private System.Windows.Forms.Panel pts_pnl;
     }
 }

@@ -72,19 +72,13 @@ namespace Geo_Meshing
         public void wr_xyz()
         {
             StreamWriter w = new StreamWriter(xyz_fi);
-            for (int i = 0; i < 30; i++)
-            {
-                string x = casi[3 * i + 1].Text.Trim(), y = casi[3 * i + 2].Text.Trim(), z = casi[3 * i + 3].Text.Trim();
-                if (x == "" || y == "" || z == "") { break; }
-                w.WriteLine(x + " " + y + " " + z);
-            }
+            foreach (string[] p in Su_Pol.casi_txt(this, 90, 3)) { w.WriteLine(p[0] + " " + p[1] + " " + p[2]); }
             w.Close();
         }
 
         private void Reset_Click(object sender, EventArgs e)
         {
-            for (int i = 1; i <= 90; i++) { casi[i].Clear(); }
-            Main.cont_i = 0;
+            Su_Pol.cl_casi(this, 90);
             Handle_main.Refre_ptos();
         }
     }
