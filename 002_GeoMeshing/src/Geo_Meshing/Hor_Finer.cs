@@ -1,7 +1,8 @@
 /*
  * Horizontal Finer (HFI): a polygon of (x, y) points in casi1..casi60 (the list ends at the first
- * empty box) and a number of passes. In each pass every triangle of the current top and of the
- * current bottom whose centroid lies inside the polygon is split in four at its edge midpoints.
+ * empty box) and a number of passes. Each pass is one Finer.fine: every triangle of the current top
+ * whose centroid lies inside the polygon is split in four at its edge midpoints, in the top and in
+ * the bottom alike.
  * Both refined surfaces are written beside their inputs and handed to _3DM; the step is recorded
  * as "HFI <new top> <new bottom> passes x1 y1 x2 y2 ...".
  */
@@ -63,37 +64,20 @@ namespace Geo_Meshing
         {
             string[] tk = info.Split(' ');
             npas_txb.Text = tk[3];
-            for (int i = 4; i < tk.Length && i < 64; i++)
-            {
-                Controls.Find("casi" + (i - 3).ToString(), true)[0].Text = tk[i];
-            }
-            Main.cont_i = Math.Min(tk.Length - 4, 60);
+            Su_Pol.set_casi(this, tk, 4, 60);
         }
 
         public void ge_mse_bt_Click_1(object sender, EventArgs e)
         {
-            List<double> px = new List<double>(), py = new List<double>();
-            string pts = "";
-            for (int i = 1; i < 60; i += 2)
-            {
-                string sx = Controls.Find("casi" + i.ToString(), true)[0].Text, sy = Controls.Find("casi" + (i + 1).ToString(), true)[0].Text;
-                if (sx == "" || sy == "") { break; }
-                px.Add(Convert.ToDouble(sx)); py.Add(Convert.ToDouble(sy));
-                pts += " " + sx + " " + sy;
-            }
+            List<double[]> pol = Su_Pol.rd_casi(this, 60, 2);
             int npas = Convert.ToInt32(npas_txb.Text);
             string intop = _3DM.top_me, inbot = _3DM.bot_me;
             string otop = intop + "_hfi", obot = inbot + "_hfi";
 
-            List<string> top = new List<string>(File.ReadAllLines(intop + ".gmm"));
-            List<string> bot = new List<string>(File.ReadAllLines(inbot + ".gmm"));
-            for (int p = 0; p < npas; p++)
-            {
-                top = split_in(top, px, py);
-                bot = split_in(bot, px, py);
-            }
-            File.WriteAllLines(otop + ".gmm", top.ToArray());
-            File.WriteAllLines(obot + ".gmm", bot.ToArray());
+            double[,] top = Su_Pol.rd_gmm(intop), bot = Su_Pol.rd_gmm(inbot);
+            for (int p = 0; p < npas; p++) { Finer.fine(ref top, ref bot, pol); }
+            Su_Pol.wr_gmm(otop, top);
+            Su_Pol.wr_gmm(obot, bot);
 
             _3DM.top_me = otop;
             _3DM.bot_me = obot;
@@ -104,52 +88,10 @@ namespace Geo_Meshing
                 Handle_main._3dmm.Show();
             }
 
-            Handle_main.addhist("HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + npas_txb.Text + pts);
+            Handle_main.addhist("HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
             Handle_main.refre_hist();
             if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
             Handle_main.lsbo_hist.SetSelected(Main.seli, true);
-        }
-
-        // one pass: a triangle whose centroid is inside the polygon becomes four at its edge midpoints
-        private List<string> split_in(List<string> li, List<double> px, List<double> py)
-        {
-            List<string> nl = new List<string>();
-            for (int t = 0; t + 2 < li.Count; t += 3)
-            {
-                double[] x = new double[3], y = new double[3], z = new double[3];
-                for (int k = 0; k < 3; k++)
-                {
-                    x[k] = Convert.ToDouble(li[t + k].Split(' ')[0]); y[k] = Convert.ToDouble(li[t + k].Split(' ')[1]); z[k] = Convert.ToDouble(li[t + k].Split(' ')[2]);
-                }
-                if (!in_pol((x[0] + x[1] + x[2]) / 3, (y[0] + y[1] + y[2]) / 3, px, py))
-                {
-                    nl.Add(li[t]); nl.Add(li[t + 1]); nl.Add(li[t + 2]);
-                    continue;
-                }
-                string a = li[t], b = li[t + 1], c = li[t + 2];
-                string ab = mid(x, y, z, 0, 1), bc = mid(x, y, z, 1, 2), ca = mid(x, y, z, 2, 0);
-                nl.AddRange(new string[] { a, ab, ca, ab, b, bc, ca, bc, c, ab, bc, ca });
-            }
-            return nl;
-        }
-
-        private string mid(double[] x, double[] y, double[] z, int i, int j)
-        {
-            return ((x[i] + x[j]) / 2).ToString() + " " + ((y[i] + y[j]) / 2).ToString() + " " + ((z[i] + z[j]) / 2).ToString();
-        }
-
-        // crossing test: inside when a ray to +x crosses the polygon's edges an odd number of times
-        private bool in_pol(double x, double y, List<double> px, List<double> py)
-        {
-            bool ins = false;
-            for (int i = 0, j = px.Count - 1; i < px.Count; j = i++)
-            {
-                if ((py[i] > y) != (py[j] > y) && x < (px[j] - px[i]) * (y - py[i]) / (py[j] - py[i]) + px[i])
-                {
-                    ins = !ins;
-                }
-            }
-            return ins;
         }
     }
 }
