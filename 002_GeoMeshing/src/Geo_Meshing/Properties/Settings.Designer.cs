@@ -12,5 +12,14 @@ namespace Geo_Meshing.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.mapbox.com/v4/mapbox.terrain-rgb/{z}/{x}/{y}.pngraw?access_token={token}")]
+        public string ter_url {
+            get {
+                return ((string)(this["ter_url"]));
+            }
+        }
     }
 }
