@@ -1,9 +1,8 @@
 /*
  * Point cloud from CAD, opened by FMT: Open DXF keeps the chosen drawing in dxf_fi; Get Points reads
- * it as code/value line pairs and writes every POINT and every polyline vertex (VERTEX of a
- * POLYLINE, the 10/20 pairs of an LWPOLYLINE at its elevation 38) as an "x y z" line of
- * <dxf name>.txt beside it, then sets FMT.poi_cl and shows the name in FMT, which goes on as with a
- * text file.
+ * it as code/value line pairs and writes every POINT and every polyline vertex (VERTEX) with its
+ * codes 10, 20, 30 as an "x y z" line of <dxf name>.txt beside it, then sets FMT.poi_cl and shows
+ * the name in FMT, which goes on as with a text file.
  */
 using System;
 using System.Collections.Generic;
@@ -79,7 +78,7 @@ namespace Geo_Meshing
             if (dxf_fi == "") { MessageBox.Show("Open a DXF File First", "Error"); return; }
             string[] lines = File.ReadAllLines(dxf_fi);
             List<string> pts = new List<string>();
-            string ent = "", px = null, py = null, pz = "0", lwz = "0";
+            string ent = "", px = null, py = null, pz = "0";
             for (int b = 0; b + 1 < lines.Length; b += 2)
             {
                 // a group code line is followed by its value line; code 0 starts the next entity
@@ -87,19 +86,13 @@ namespace Geo_Meshing
                 if (cod == "0")
                 {
                     if ((ent == "POINT" || ent == "VERTEX") && px != null && py != null) { pts.Add(px + " " + py + " " + pz); }
-                    ent = val; px = null; py = null; pz = "0"; lwz = "0";
+                    ent = val; px = null; py = null; pz = "0";
                 }
                 else if (ent == "POINT" || ent == "VERTEX")
                 {
                     if (cod == "10") { px = val; }
                     if (cod == "20") { py = val; }
                     if (cod == "30") { pz = val; }
-                }
-                else if (ent == "LWPOLYLINE")
-                {
-                    if (cod == "38") { lwz = val; }
-                    if (cod == "10") { px = val; }
-                    if (cod == "20") { pts.Add(px + " " + val + " " + lwz); }
                 }
             }
             string txt = dxf_fi.Substring(0, dxf_fi.Length - 4) + ".txt";
