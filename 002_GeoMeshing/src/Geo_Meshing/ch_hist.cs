@@ -1,18 +1,61 @@
 /*
- * Plain form with the members its callers use; its behaviour is filled by its own issue.
+ * Chooses the project file (.gmms) that keeps Main's history. Create asks for a new file, empties
+ * the history and writes it (the trailer line alone); Open reads a file, every line but the last
+ * (the trailer, the project name) a history record, and shows them in Main's list.
  */
 using System;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Geo_Meshing
 {
-    public class ch_hist : Form
+    public partial class ch_hist : Form
     {
-        public void op_hi_bu_Click(object sender, EventArgs e) { }
-        public void cr_hi_bu_Click_1(object sender, EventArgs e) { }
+        Main Handle_main;
 
         public ch_hist(Main mhandle)
         {
+            InitializeComponent();
+            this.BackColor = Color.FromArgb(177, 207, 235);
+            Handle_main = mhandle;
+        }
+
+        public void op_hi_bu_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog f = new OpenFileDialog();
+            f.Filter = "Geo Meshing Project (*.gmms)|*.gmms";
+            f.Title = "Open Project File";
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                string[] lin = File.ReadAllLines(f.FileName);
+                Main.his_ar_co = 0;
+                for (int i = 0; i < lin.Length - 1; i++)
+                {
+                    Main.his_arr[Main.his_ar_co] = lin[i];
+                    Main.his_ar_co++;
+                }
+                Main.poj_fi = f.FileName;
+                Main.is_hist = true;
+                Handle_main.refre_hist();
+                Close();
+            }
+        }
+
+        public void cr_hi_bu_Click_1(object sender, EventArgs e)
+        {
+            SaveFileDialog f = new SaveFileDialog();
+            f.Filter = "Geo Meshing Project (*.gmms)|*.gmms";
+            f.Title = "Create Project File";
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                Main.poj_fi = f.FileName;
+                Main.is_hist = true;
+                Main.his_ar_co = 0;
+                Handle_main.refre_hist();
+                Handle_main.write_hist();
+                Close();
+            }
         }
     }
 }
