@@ -93,6 +93,7 @@ public class HistoryTests
         Main.AllMesh[0] = new OutMe();
         Main.AllMesh[0].lnod.Add(new coor());
         Main.calme = 1;
+        m.Count_nod_zon();
         Main.MaSu[0] = new MaSur();
         Main.stages = 1;
         Answer(DialogResult.Yes, c);
@@ -185,7 +186,6 @@ public class HistoryTests
         Assert.All(File.ReadAllLines(pc + "_mesh_bot.gmm"), l => Assert.Equal("98", l.Split(' ')[2]));
         Assert.Equal(new[] { rec }, His());
         Assert.Equal(pc + "_mesh_top", _3DM.top_me);
-        Application.OpenForms["Warning_1"]?.Close();
     }
 
     [Fact]
@@ -227,6 +227,7 @@ public class HistoryTests
         finally
         {
             m.FormClosing -= keep;
+            m.Hide();
             mu.WaitOne(0);
         }
     }
