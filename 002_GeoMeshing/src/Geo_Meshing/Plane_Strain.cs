@@ -538,8 +538,7 @@ namespace Geo_Meshing
 
                                         if (t4 == "C1")
                                         {
-                                            // Written as "Z T4 " with no comma after the tag, the
-                                            // form the element reader further down matches on. The
+                                            // Written as "Z T4 " with no comma after the tag. The
                                             // first tetrahedron is written at once and the second
                                             // by the shared write after the zone branches.
                                             aux = "Z T4 " + c2 + ", " + (dame[u].lzo[i].p1 + gp_off) + ", " + (dame[u].lzo[i].p3 + gp_off) + ", " + (dame[u].lzo[i].p4 + gp_off) + ", " + (dame[u].lzo[i].p0 + gp_off);
@@ -880,9 +879,9 @@ namespace Geo_Meshing
                             }
                             else if (lin[cp].Split(' ')[0] == "Z")
                             {
-                                // Only "Z T4 " lines are parsed: element type 4 with two tags,
-                                // both the layer number, followed by the four merged node ids.
-                                if (lin[cp].Split(' ')[1] == "T4")
+                                // "Z T4 " and "Z T4, " lines are parsed: element type 4 with two
+                                // tags, both the layer number, followed by the four merged node ids.
+                                if (lin[cp].Split(' ')[1].TrimEnd(',') == "T4")
                                 {
                                     aux = zonu.ToString() + " 4 2 " + ci.ToString() + " " + ci.ToString() + " ";
                                     aux += coat[System.Convert.ToInt32(lin[cp].Split(' ')[3].Substring(0, lin[cp].Split(' ')[3].Length - 1)) + zo_c].cid2.ToString() + " ";
@@ -919,103 +918,14 @@ namespace Geo_Meshing
         /// </summary>
         private void op_db_bt_Click(object sender, EventArgs e)
         {
-            String lina;
-            String[] lines;
-            String p0x = "0.0"; String p0z = "0.0"; String p0y = "0.0";
-            bool san;
-            int nttl;
-
-            // One slot per layer number, 0 to 4999; a layer name's number suffix picks the slot.
-            Li_pol[] lplg = new Li_pol[5000];
-
             if (DXF_rb.Checked)
             {
-                for (int i = 0; i < 5000; i++)
-                {
-                    lplg[i] = new Li_pol();
-                    lplg[i].npol = 0;
-                }
-
                 OpenFileDialog nn = new OpenFileDialog();
                 nn.Filter = "AutoCad Files(*.dxf)|*.dxf";
                 nn.Title = "Open AutoCad File";
 
-                if (nn.ShowDialog() == DialogResult.OK)
-                {
-                    cad_txb.Text = Path.GetFileName(nn.FileName); lina = nn.FileName;
-
-                    if (!IsFileinUse(lina))
-                    {
-                        lines = System.IO.File.ReadAllLines(lina);
-
-                        string pts_file = Path.GetDirectoryName(lina) + "\\pts_DXF.txt"; cad_txt_file = Path.GetDirectoryName(lina); cad_txt_file = cad_txt_file + "\\pts_DXF.txt";
-
-                        path = Path.GetDirectoryName(cad_txt_file);
-                        for (int b = 0; b < lines.Length; b++)
-                        {
-                            // In the drawing file a group code line is followed by its value line.
-                            // After VERTEX the scan moves to code 8, whose next line is the layer
-                            // name.
-                            if (lines[b] == "VERTEX")
-                            {
-                                san = false;
-                                while (!san && b < lines.Length) { b++; if (lines[b] == "  8") { san = true; } }
-
-                                b++;
-                                // The layer name must start with the prefix; the rest must be an
-                                // integer, e.g. NEWLAYER3 goes to slot 3. A non-number stops the
-                                // scan with a message.
-                                if ((lines[b].Length >= lay_na_txb.Text.Length) && b < lines.Length && lines[b].Substring(0, lay_na_txb.Text.Length) == lay_na_txb.Text)
-                                {
-                                    try
-                                    {
-                                        nttl = Convert.ToInt32(lines[b].Substring(lay_na_txb.Text.Length, (lines[b].Length - lay_na_txb.Text.Length)));
-                                    }
-                                    catch
-                                    {
-                                        MessageBox.Show("Layer Name not Found", "ERROR");
-                                        cad_txb.Text = "";
-                                        break;
-                                    }
-                                    san = false;
-                                    // Moves to code 10; the three values read are taken from every
-                                    // second line, so the codes for the second and third
-                                    // coordinate must follow directly.
-                                    while (!san) { b++; if (lines[b] == " 10") { san = true; } }
-                                    b++; p0x = lines[b];
-                                    b += 2; p0z = lines[b];
-                                    b += 2; p0y = lines[b];
-
-                                    lplg[nttl].c_pol[lplg[nttl].npol] = p0x + " " + p0z + " " + p0y;
-                                    lplg[nttl].npol++;
-                                }
-                            }
-                        }
-
-                        // Writes the slots in increasing layer number, a name line then "a b c"
-                        // per vertex, so the drawing's numbering fixes the polyline order and
-                        // polyline 0 is the lowest number used.
-                        StreamWriter wtower = File.CreateText(pts_file);
-                        for (int k = 0; k < 5000; k++)
-                        {
-                            if (lplg[k].npol > 0)
-                            {
-                                wtower.WriteLine(lay_na_txb.Text + k.ToString());
-
-                                for (int m = 0; m < lplg[k].npol; m++)
-                                {
-                                    wtower.WriteLine(lplg[k].c_pol[m]);
-                                }
-                            }
-                        }
-
-                        wtower.Close();
-
-
-
-                    }
-                    else { MessageBox.Show("File in use, close and try again"); return; }
-                }
+                // The dialog hands the chosen drawing to open_dxf.
+                if (nn.ShowDialog() == DialogResult.OK) { open_dxf(nn.FileName); }
             }
             else
             {
@@ -1023,6 +933,100 @@ namespace Geo_Meshing
                 open_dat.Filter = "Text File (*.txt)|*.txt"; open_dat.Title = "Open Polylines Text File ";
                 if (open_dat.ShowDialog() == DialogResult.OK) { cad_txt_file = open_dat.FileName; path = Path.GetDirectoryName(cad_txt_file); change_nam_txb(System.IO.Path.GetFileName(cad_txt_file)); }
             }
+        }
+
+        /// <summary>
+        /// Gathers the drawing's VERTEX points by layer number into pts_DXF.txt beside it and points
+        /// cad_txt_file there.
+        /// </summary>
+        public void open_dxf(string lina)
+        {
+            String[] lines;
+            String p0x = "0.0"; String p0z = "0.0"; String p0y = "0.0";
+            bool san;
+            int nttl;
+
+            // One slot per layer number, 0 to 4999; a layer name's number suffix picks the slot.
+            Li_pol[] lplg = new Li_pol[5000];
+            for (int i = 0; i < 5000; i++)
+            {
+                lplg[i] = new Li_pol();
+                lplg[i].npol = 0;
+            }
+
+            cad_txb.Text = Path.GetFileName(lina);
+
+            if (!IsFileinUse(lina))
+            {
+                lines = System.IO.File.ReadAllLines(lina);
+
+                string pts_file = Path.GetDirectoryName(lina) + "\\pts_DXF.txt"; cad_txt_file = Path.GetDirectoryName(lina); cad_txt_file = cad_txt_file + "\\pts_DXF.txt";
+
+                path = Path.GetDirectoryName(cad_txt_file);
+                for (int b = 0; b < lines.Length; b++)
+                {
+                    // In the drawing file a group code line is followed by its value line.
+                    // After VERTEX the scan moves to code 8, whose next line is the layer
+                    // name.
+                    if (lines[b] == "VERTEX")
+                    {
+                        san = false;
+                        while (!san && b < lines.Length) { b++; if (lines[b] == "  8") { san = true; } }
+
+                        b++;
+                        // The layer name must start with the prefix; the rest must be an
+                        // integer, e.g. NEWLAYER3 goes to slot 3. A non-number stops the
+                        // scan with a message.
+                        if ((lines[b].Length >= lay_na_txb.Text.Length) && b < lines.Length && lines[b].Substring(0, lay_na_txb.Text.Length) == lay_na_txb.Text)
+                        {
+                            try
+                            {
+                                nttl = Convert.ToInt32(lines[b].Substring(lay_na_txb.Text.Length, (lines[b].Length - lay_na_txb.Text.Length)));
+                            }
+                            catch
+                            {
+                                MessageBox.Show("Layer Name not Found", "ERROR");
+                                cad_txb.Text = "";
+                                break;
+                            }
+                            san = false;
+                            // Moves to code 10; the three values read are taken from every
+                            // second line, so the codes for the second and third
+                            // coordinate must follow directly.
+                            while (!san) { b++; if (lines[b] == " 10") { san = true; } }
+                            b++; p0x = lines[b];
+                            b += 2; p0z = lines[b];
+                            b += 2; p0y = lines[b];
+
+                            lplg[nttl].c_pol[lplg[nttl].npol] = p0x + " " + p0z + " " + p0y;
+                            lplg[nttl].npol++;
+                        }
+                    }
+                }
+
+                // Writes the slots in increasing layer number, a name line then "a b c"
+                // per vertex, so the drawing's numbering fixes the polyline order and
+                // polyline 0 is the lowest number used.
+                StreamWriter wtower = File.CreateText(pts_file);
+                for (int k = 0; k < 5000; k++)
+                {
+                    if (lplg[k].npol > 0)
+                    {
+                        wtower.WriteLine(lay_na_txb.Text + k.ToString());
+
+                        for (int m = 0; m < lplg[k].npol; m++)
+                        {
+                            wtower.WriteLine(lplg[k].c_pol[m]);
+                        }
+                    }
+                }
+
+                wtower.Close();
+
+
+
+            }
+            else { MessageBox.Show("File in use, close and try again"); return; }
         }
 
         /// <summary>
