@@ -142,20 +142,12 @@ public class FmtTests
         string[] first = outs.Select(o => File.ReadAllText(poi + o)).ToArray();
         foreach (string o in outs) File.Delete(poi + o);
         FMT.poi_cl = "";
-        // Main's own licence values, as after its check, while it restores the step
-        FieldInfo[] lf = new[] { "islic", "lic_days", "lic_dat", "lic_dat2", "cod_str" }.Select(n => typeof(Main).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic)).ToArray();
-        object[] old = lf.Select(x => x.GetValue(m)).ToArray(), lic = { Lic.islic, Lic.lic_days, Lic.lic_dat, Lic.lic_dat2, Lic.cod_str };
-        try
+        Lic.Behind(() =>
         {
-            for (int i = 0; i < lf.Length; i++) lf[i].SetValue(m, lic[i]);
             m.lsbo_hist.SetSelected(0, true);
             m.rest_bt_Click_1(null, EventArgs.Empty, "false");
             m.run_proc(null, EventArgs.Empty, 0);
-        }
-        finally
-        {
-            for (int i = 0; i < lf.Length; i++) lf[i].SetValue(m, old[i]);
-        }
+        });
 
         Assert.Equal(first, outs.Select(o => File.ReadAllText(poi + o)).ToArray());
         Assert.Equal(1, Main.his_ar_co);

@@ -39,21 +39,12 @@ public class HistoryStepTests
         m.refre_hist();
         _3DM.top_me = top; _3DM.bot_me = bot;
 
-        string[] names = { "islic", "lic_days", "lic_dat", "lic_dat2", "cod_str" };
-        object[] lic = { Lic.islic, Lic.lic_days, Lic.lic_dat, Lic.lic_dat2, Lic.cod_str };
-        FieldInfo[] f = names.Select(n => typeof(Main).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic)).ToArray();
-        object[] old = f.Select(x => x.GetValue(m)).ToArray();
-        try
+        Lic.Behind(() =>
         {
-            for (int i = 0; i < f.Length; i++) f[i].SetValue(m, lic[i]);
             m.lsbo_hist.SetSelected(Main.his_ar_co - aind - 1, true);
             m.rest_bt_Click_1(null, EventArgs.Empty, "false");
             m.run_proc(null, EventArgs.Empty, aind);
-        }
-        finally
-        {
-            for (int i = 0; i < f.Length; i++) f[i].SetValue(m, old[i]);
-        }
+        });
         Assert.Equal(4, Main.his_ar_co);
         return recs;
     }

@@ -28,13 +28,6 @@ public class HistoryTests
         m.refre_hist();
     }
 
-    // Main as if it had read a licence: the tools it creates itself (restore, Run) pass their check.
-    void Licensed(bool on)
-    {
-        foreach (var (f, v) in new (string, object)[] { ("islic", Lic.islic), ("lic_days", Lic.lic_days), ("lic_dat", Lic.lic_dat), ("lic_dat2", Lic.lic_dat2), ("cod_str", Lic.cod_str) })
-            typeof(Main).GetField(f, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m, on ? v : f == "lic_days" ? (object)0 : null);
-    }
-
     static string[] His() => Main.his_arr.Take(Main.his_ar_co).ToArray();
     string[] Items() => m.lsbo_hist.Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
@@ -161,9 +154,7 @@ public class HistoryTests
     public void Double_click_restores_the_step_into_FMT_with_Warning_1()
     {
         string pc = FmtStep();
-        Licensed(true);
-        Call(m, "lsbo_hist_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-        Licensed(false);
+        Lic.Behind(() => Call(m, "lsbo_hist_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
         Assert.NotNull(Application.OpenForms["Warning_1"]);
         FMT f = Lic.Get<FMT>(m, "fmt");
         Assert.Equal(pc, FMT.poi_cl);
@@ -176,12 +167,13 @@ public class HistoryTests
     public void Run_from_to_runs_the_FMT_step_again()
     {
         string pc = FmtStep(), rec = Main.his_arr[0];
-        Licensed(true);
-        Click("run_btn_Click");
-        Form rh = Application.OpenForms["run_hist"];
-        Assert.Equal("1", Lic.Get<TextBox>(rh, "from_txb").Text);
-        Lic.Get<Button>(rh, "run_btn").PerformClick();
-        Licensed(false);
+        Lic.Behind(() =>
+        {
+            Click("run_btn_Click");
+            Form rh = Application.OpenForms["run_hist"];
+            Assert.Equal("1", Lic.Get<TextBox>(rh, "from_txb").Text);
+            Lic.Get<Button>(rh, "run_btn").PerformClick();
+        });
         Assert.Equal(96, File.ReadAllLines(pc + "_mesh_top.gmm").Length);
         Assert.All(File.ReadAllLines(pc + "_mesh_bot.gmm"), l => Assert.Equal("98", l.Split(' ')[2]));
         Assert.Equal(new[] { rec }, His());

@@ -18,6 +18,25 @@ static class Lic
     static Main main;
     public static Main Main => main ?? (main = new Main());
 
+    // Runs a with Main holding the licence values, as after its check, so that the tools Main creates
+    // itself (restore, Run) pass theirs; Main's own values come back after.
+    public static void Behind(Action a)
+    {
+        string[] names = { "islic", "lic_days", "lic_dat", "lic_dat2", "cod_str" };
+        object[] lic = { islic, lic_days, lic_dat, lic_dat2, cod_str };
+        FieldInfo[] f = Array.ConvertAll(names, n => typeof(Main).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic));
+        object[] old = Array.ConvertAll(f, x => x.GetValue(Main));
+        try
+        {
+            for (int i = 0; i < f.Length; i++) f[i].SetValue(Main, lic[i]);
+            a();
+        }
+        finally
+        {
+            for (int i = 0; i < f.Length; i++) f[i].SetValue(Main, old[i]);
+        }
+    }
+
     public static T Get<T>(object o, string name)
     {
         Type t = o as Type ?? o.GetType();
