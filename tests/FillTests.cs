@@ -90,6 +90,13 @@ public class FillTests
         f2.ge_po_ex_bt_Click(null, EventArgs.Empty);
         Assert.Equal(first, File.ReadAllText(o + ".gmm"));   // from the recorded input, not the new top
         Assert.False(File.Exists(o + "_FIL.gmm"));
+
+        // 3D Meshing shows the pair and meshes the fill: off the polygon every gridpoint lies on the ground
+        Assert.Equal("ground_FIL.gmm ground.gmm", Box(_3, "top_txb") + " " + Box(_3, "bot_txb"));
+        _3.Me_bu_Click_1(null, EventArgs.Empty);
+        OutMe om = Main.AllMesh[Main.calme - 1];
+        Assert.True(om.lnod.Count > 0 && om.lzon.Count > 0);
+        Assert.All(om.lnod, c => Assert.True(c.cox >= 2 && c.cox <= 6 && c.coy >= 2 && c.coy <= 6 || c.coz == c.cox));
     }
 
     [Fact]

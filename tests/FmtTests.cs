@@ -152,6 +152,11 @@ public class FmtTests
         Assert.Equal(first, outs.Select(o => File.ReadAllText(poi + o)).ToArray());
         Assert.Equal(1, Main.his_ar_co);
         Assert.Equal(poi + "_mesh_top", _3DM.top_me);
+
+        // 3D Meshing shows the drape's pair and meshes it
+        Assert.Equal("cloud_mesh_top.gmm cloud_mesh_bot.gmm", Lic.Get<TextBox>(m._3dmm, "top_txb").Text + " " + Lic.Get<TextBox>(m._3dmm, "bot_txb").Text);
+        m._3dmm.Me_bu_Click_1(null, EventArgs.Empty);
+        Assert.True(Main.AllMesh[Main.calme - 1].lnod.Count > 0 && Main.AllMesh[Main.calme - 1].lzon.Count > 0);
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // Project and history: create / open / Ctrl+O / New Model (ch_hist), the history list buttons and
-// Ed_hist, restore by double-click (Warning_1), Run From-To (run_hist) of an FMT step, Quit (exit_w),
+// Ed_hist, restore by double-click (Warning_1), Run From-To (run_hist) of an FMT step and its 3DM step, Quit (exit_w),
 // Delete Mesh / Delete Surf. Modal boxes are answered by a timer (Answer) as a user would.
 using System;
 using System.IO;
@@ -163,21 +163,40 @@ public class HistoryTests
         Application.OpenForms["Warning_1"].Close();
     }
 
+    // Run From-To 1..to as the Run button (From: the step selected) and run_hist do, behind the licence check.
+    void Run(string to) => Lic.Behind(() =>
+    {
+        Click("run_btn_Click");
+        Form rh = Application.OpenForms.OfType<run_hist>().Last();
+        Assert.Equal(m.lsbo_hist.SelectedItem.ToString().Split(' ')[0], Lic.Get<TextBox>(rh, "from_txb").Text);
+        Lic.Get<TextBox>(rh, "from_txb").Text = "1";
+        Lic.Get<TextBox>(rh, "to_txb").Text = to;
+        Lic.Get<Button>(rh, "run_btn").PerformClick();
+    });
+
     [Fact]
     public void Run_from_to_runs_the_FMT_step_again()
     {
         string pc = FmtStep(), rec = Main.his_arr[0];
-        Lic.Behind(() =>
-        {
-            Click("run_btn_Click");
-            Form rh = Application.OpenForms["run_hist"];
-            Assert.Equal("1", Lic.Get<TextBox>(rh, "from_txb").Text);
-            Lic.Get<Button>(rh, "run_btn").PerformClick();
-        });
+        Main.calme = 0; Main.stages = 0;
+        Run("1");
         Assert.Equal(96, File.ReadAllLines(pc + "_mesh_top.gmm").Length);
         Assert.All(File.ReadAllLines(pc + "_mesh_bot.gmm"), l => Assert.Equal("98", l.Split(' ')[2]));
         Assert.Equal(new[] { rec }, His());
         Assert.Equal(pc + "_mesh_top", _3DM.top_me);
+
+        // The user meshes the pair FMT handed over (a 3DM step); Run From-To 1..2 repeats both.
+        m._3dmm.Me_bu_Click_1(null, EventArgs.Empty);
+        OutMe om = Main.AllMesh[0];
+        string[] his = His();
+        Assert.StartsWith("3DM " + pc + "_mesh_bot " + pc + "_mesh_top ", his[1]);
+        Assert.True(om.lnod.Count > 0 && om.lzon.Count > 0);
+        File.Delete(pc + "_mesh_top.gmm"); File.Delete(pc + "_mesh_bot.gmm");
+        Run("2");
+        Assert.Equal(2, Main.calme);
+        Assert.Equal(new[] { om.lnod.Count, om.lzon.Count }, new[] { Main.AllMesh[1].lnod.Count, Main.AllMesh[1].lzon.Count });
+        Assert.Equal(96, File.ReadAllLines(pc + "_mesh_bot.gmm").Length);
+        Assert.Equal(his, His());
     }
 
     [Fact]

@@ -89,6 +89,11 @@ public class SurfaceToolTests
             Assert.Equal(8, Main.cont_i);
             g.ge_mse_bt_Click(null, EventArgs.Empty);
         });
+
+        // the refined top and bottom still mesh together in 3D Meshing
+        Assert.Equal("top_fin.gmm bot_fin.gmm", Lic.Get<TextBox>(m._3dmm, "top_txb").Text + " " + Lic.Get<TextBox>(m._3dmm, "bot_txb").Text);
+        m._3dmm.Me_bu_Click_1(null, EventArgs.Empty);
+        Assert.True(Main.AllMesh[Main.calme - 1].lnod.Count > 0 && Main.AllMesh[Main.calme - 1].lzon.Count > 0);
     }
 
     [Fact]

@@ -1,5 +1,5 @@
-// Write Files (WrtMe with WrtMeSel): FLAC3D grid files of the meshes in Main.AllMesh, built here as
-// 3D Meshing builds them (lnod gridpoints, lzon zones, lgrp group lines).
+// Write Files (WrtMe with WrtMeSel): FLAC3D grid files of the meshes in Main.AllMesh, made by 3D Meshing
+// (job 1) or built here as it builds them (lnod gridpoints, lzon zones, lgrp group lines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -66,27 +66,42 @@ public class WriteFilesTests
 
     static bool[] Boxes(WrtMeSel s) => Enumerable.Range(0, 20).Select(i => s.Controls.Find("Export" + i, true)).Where(c => c.Length > 0).Select(c => ((CheckBox)c[0]).Checked).ToArray();
 
+    // 3D Meshing (zone height 2, threshold 1, group g) of top z 4 over bottom z 0 on the plan triangles (x y ...).
+    static void Mesh3D(Main m, string d, string g, params string[] tri)
+    {
+        File.WriteAllLines(Path.Combine(d, g + "_t.gmm"), tri.Select(v => v + " 4"));
+        File.WriteAllLines(Path.Combine(d, g + "_b.gmm"), tri.Select(v => v + " 0"));
+        _3DM t = new _3DM(m, Lic.islic, Lic.lic_days, Lic.lic_dat, Lic.lic_dat2, Lic.cod_str);
+        _3DM.top_me = Path.Combine(d, g + "_t"); _3DM.bot_me = Path.Combine(d, g + "_b");
+        Lic.Get<TextBox>(t, "me_h_txb").Text = "2"; Lic.Get<TextBox>(t, "thr_txb").Text = "1"; Lic.Get<TextBox>(t, "gr_txb").Text = g;
+        t.Me_bu_Click_1(null, EventArgs.Empty);
+    }
+
     [Fact]
     public void Write_writes_the_chosen_mesh_and_a_call_all_that_imports_it()
     {
         Main m = Lic.Main;
-        Meshes(Strip("A", 9), Strip("B", 1));
-        Main.flac5 = false;
+        Meshes();
+        Main.meh = 0; Main.flac5 = false; Main.stages = 0; Main.his_ar_co = 0; Main.seli = 0; Main.ToEnd = true;
+        m.refre_hist();
+        string d = Dir();
+        Mesh3D(m, d, "A", "0 0", "2 0", "2 2", "0 0", "2 2", "0 2");
+        Mesh3D(m, d, "B", "0 0", "2 0", "0 2");
+        Assert.Equal(2, Main.calme);
 
         WrtMe w = new WrtMe();
         WrtMeSel s = new WrtMeSel(w, true);
         Click(s, "Export0", false);
         s.Close();
-        w.fol_pa = Dir();
+        w.fol_pa = d;
         w.wr_bt_Click(null, EventArgs.Empty);
 
-        Assert.False(File.Exists(Path.Combine(w.fol_pa, "Mesh1_Grid.FLAC3D")));
-        string[] l = File.ReadAllLines(Path.Combine(w.fol_pa, "Mesh2_Grid.FLAC3D"));
-        Assert.Equal(8, l.Count(x => x.StartsWith("G ")));
-        Assert.Equal(2, l.Count(x => x.StartsWith("Z ")));
-        Assert.Equal("G 8, 1, 1, 1", l[7]);
-        Assert.Equal("Z W6, 2, 3, 4, 2, 7, 8, 6", l[9]);
-        Assert.Equal(new[] { "zone import \"Mesh2_Grid.FLAC3D\"", "zone gridpoint merge tolerance-absolute 0.2" }, File.ReadAllLines(Path.Combine(w.fol_pa, "call_all.dat")));
+        Assert.False(File.Exists(Path.Combine(d, "Mesh1_Grid.FLAC3D")));
+        string[] l = File.ReadAllLines(Path.Combine(d, "Mesh2_Grid.FLAC3D"));
+        Assert.Equal(9, l.Count(x => x.StartsWith("G ")));
+        Assert.Equal(new[] { "Z W6", "Z W6" }, l.Where(x => x.StartsWith("Z ")).Select(x => x.Substring(0, 4)));
+        Assert.Contains("ZGROUP B SLOT 1", l);
+        Assert.Equal(new[] { "zone import \"Mesh2_Grid.FLAC3D\"", "zone gridpoint merge tolerance-absolute 0.2" }, File.ReadAllLines(Path.Combine(d, "call_all.dat")));
     }
 
     [Theory]

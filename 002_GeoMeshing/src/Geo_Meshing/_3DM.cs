@@ -108,6 +108,7 @@ namespace Geo_Meshing
         public void Me_bu_Click_1(object sender, EventArgs e)
         {
             double meh = Convert.ToDouble(me_h_txb.Text);
+            Main.meh = meh;   // the zone height Write Files' merge tolerance reads, as Plane_Strain sets it
             double up = Convert.ToDouble(thr_txb.Text);
             string gname = gr_txb.Text;
             string[] lines = File.ReadAllLines(bot_me + ".gmm");
