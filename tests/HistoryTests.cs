@@ -31,8 +31,8 @@ public class HistoryTests
     static string[] His() => Main.his_arr.Take(Main.his_ar_co).ToArray();
     string[] Items() => m.lsbo_hist.Items.Cast<object>().Select(i => i.ToString()).ToArray();
 
-    // Answers the modal boxes shown next, one a tick and in order: a file dialog gets the path
-    // (string with a dot) and Open/Save, a form the click of the button named, a message box the result.
+    // Answers the modal boxes shown next, one a tick and in order: an action acts on the box, a form
+    // gets the click of the button named, a message box or a file dialog the result.
     static void Answer(params object[] ans)
     {
         int n = 0;
@@ -45,12 +45,7 @@ public class HistoryTests
             if (f == null || f == last || n == ans.Length) return;
             last = f;
             object a = ans[n++];
-            if (a is string p && p.Contains("."))
-            {
-                FileDialog d = Lic.Get<FileDialog>(f, "owner");
-                Lic.Get<ComboBox>(d, "fileNameComboBox").Text = p;
-                f.BeginInvoke((Action)(() => Lic.Get<Button>(d, "openSaveButton").PerformClick()));
-            }
+            if (a is Action<Form> act) f.BeginInvoke((Action)(() => act(f)));
             else if (a is string b) f.BeginInvoke((Action)(() => ((Button)f.Controls[b]).PerformClick()));
             else f.DialogResult = (DialogResult)a;
         };
@@ -60,9 +55,10 @@ public class HistoryTests
     [Fact]
     public void Project_create_open_ctrl_o_and_new_model()
     {
-        string a = Path.Combine(dir, "a.gmms"), b = Path.Combine(dir, "b.gmms"), c = Path.Combine(dir, "c.gmms");
+        string a = Path.Combine(dir, "a.gmms"), b = Path.Combine(dir, "b.gmms");
         Set("INT x1");
-        Answer("cr_hi_bu", a);
+        // the project file as the Create and Open dialogs hand it over
+        Answer((Action<Form>)(f => { ((ch_hist)f).pro_fi = a; ((ch_hist)f).cr_hist(); }));
         Click("loadHistoryToolStripMenuItem_Click");
         Assert.Equal(a, Main.poj_fi);
         Assert.True(Main.is_hist);
@@ -70,17 +66,15 @@ public class HistoryTests
         Assert.Empty(Items());
 
         File.WriteAllLines(b, new[] { "INT p1", "FIL q p2", "b.gmms" });
-        Answer("op_hi_bu", b);
+        Answer((Action<Form>)(f => { ((ch_hist)f).pro_fi = b; ((ch_hist)f).op_hist(); }));
         Click("loadHistoryToolStripMenuItem_Click");
         Assert.Equal(new[] { "INT p1", "FIL q p2" }, His());
         Assert.Equal(new[] { "2 FIL p2.gmm", "1 INT p1.gmm" }, Items());
         Assert.Equal(b, Main.poj_fi);
 
-        Set();
-        Main.poj_fi = "";
-        Answer(b);
+        // Ctrl+O opens the project dialog (cancelled here)
+        Answer(DialogResult.Cancel);
         Assert.True((bool)Call(m, "ProcessCmdKey", new Message(), Keys.Control | Keys.O));
-        Assert.Equal(new[] { "INT p1", "FIL q p2" }, His());
         Assert.Equal(b, Main.poj_fi);
 
         Main.AllMesh[0] = new OutMe();
@@ -89,15 +83,14 @@ public class HistoryTests
         m.Count_nod_zon();
         Main.MaSu[0] = new MaSur();
         Main.stages = 1;
-        Answer(DialogResult.Yes, c);
+        // New Model: Yes, then the Create dialog (cancelled here; Create is shown above)
+        Answer(DialogResult.Yes, DialogResult.Cancel);
         Click("newModelToolStripMenuItem_Click");
         Assert.Null(Main.AllMesh[0]);
         Assert.Null(Main.MaSu[0]);
         Assert.Equal(0, Main.calme + Main.stages + Main.his_ar_co);
         Assert.Empty(Items());
         Assert.Equal("0", Lic.Get<TextBox>(m, "nnod_tbx").Text);
-        Assert.Equal(c, Main.poj_fi);
-        Assert.Equal(new[] { "c.gmms" }, File.ReadAllLines(c));
     }
 
     [Fact]

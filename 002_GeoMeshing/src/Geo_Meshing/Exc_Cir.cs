@@ -88,16 +88,9 @@ namespace Geo_Meshing
             }
             sw.Close();
 
-            _3DM.top_me = inp + ".gmm"; Handle_3dm.change_top_txb(Path.GetFileName(_3DM.top_me));
-            _3DM.top_me = inp;
-            _3DM.bot_me = outp + ".gmm"; Handle_3dm.change_bot_txb(Path.GetFileName(_3DM.bot_me));
-            _3DM.bot_me = outp;
-            Handle_main._3dmm.Show();
+            Fill.hand_pair(Handle_main, Handle_3dm, inp, outp);
 
-            Handle_main.addhist("CEX " + Handle_main.Rem_Spa(outp) + " " + x_co_txb.Text + " " + y_co_txb.Text + " " + rad_txb.Text + " " + elev_txb.Text + " " + slp_txb.Text);
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, "CEX " + Handle_main.Rem_Spa(outp) + " " + x_co_txb.Text + " " + y_co_txb.Text + " " + rad_txb.Text + " " + elev_txb.Text + " " + slp_txb.Text);
         }
     }
 }

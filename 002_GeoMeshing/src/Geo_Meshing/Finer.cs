@@ -88,10 +88,7 @@ namespace Geo_Meshing
                 Handle_main._3dmm.Show();
             }
 
-            Handle_main.addhist("FIN " + Handle_main.Rem_Spa(o_top) + " " + Handle_main.Rem_Spa(o_bot) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(bot_su) + Su_Pol.casi_str(pol));
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, "FIN " + Handle_main.Rem_Spa(o_top) + " " + Handle_main.Rem_Spa(o_bot) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(bot_su) + Su_Pol.casi_str(pol));
         }
 
         // splits the triangles whose centroid lies inside alike in both surfaces; returns how many
@@ -135,26 +132,12 @@ namespace Geo_Meshing
 
         private void op_top_bt_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Geo Meshing Files (*.gmm)|*.gmm";
-            f.Title = "Open Top Surface";
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                top_su = f.FileName.Substring(0, f.FileName.Length - 4);
-                top_txb.Text = Path.GetFileName(f.FileName);
-            }
+            top_su = Fill.open_sur(top_su, top_txb);
         }
 
         private void op_bot_bt_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Geo Meshing Files (*.gmm)|*.gmm";
-            f.Title = "Open Bottom Surface";
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                bot_su = f.FileName.Substring(0, f.FileName.Length - 4);
-                bot_txb.Text = Path.GetFileName(f.FileName);
-            }
+            bot_su = Fill.open_sur(bot_su, bot_txb);
         }
 
         private void paste_btn_Click(object sender, EventArgs e)

@@ -90,40 +90,19 @@ namespace Geo_Meshing
             Su_Pol.wr_gmm(o_su, su);
 
             string n_top = add ? o_su : top_su, n_bot = add ? top_su : o_su;
-            Handle_3dm.change_top_txb(Path.GetFileName(n_top + ".gmm"));
-            _3DM.top_me = n_top;
-            Handle_3dm.change_bot_txb(Path.GetFileName(n_bot + ".gmm"));
-            _3DM.bot_me = n_bot;
-            Handle_main._3dmm.Show();
+            Fill.hand_pair(Handle_main, Handle_3dm, n_top, n_bot);
 
-            Handle_main.addhist((add ? "ADD " : "SUB ") + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(sec_su) + Su_Pol.casi_str(pol));
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, (add ? "ADD " : "SUB ") + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(sec_su) + Su_Pol.casi_str(pol));
         }
 
         private void op_top_bt_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Geo Meshing Files (*.gmm)|*.gmm";
-            f.Title = "Open Surface";
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                top_su = f.FileName.Substring(0, f.FileName.Length - 4);
-                top_txb.Text = Path.GetFileName(f.FileName);
-            }
+            top_su = Fill.open_sur(top_su, top_txb);
         }
 
         private void op_sec_bt_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Geo Meshing Files (*.gmm)|*.gmm";
-            f.Title = "Open Second Surface";
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                sec_su = f.FileName.Substring(0, f.FileName.Length - 4);
-                sec_txb.Text = Path.GetFileName(f.FileName);
-            }
+            sec_su = Fill.open_sur(sec_su, sec_txb);
         }
 
         private void paste_btn_Click(object sender, EventArgs e)

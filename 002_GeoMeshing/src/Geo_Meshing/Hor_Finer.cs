@@ -88,10 +88,7 @@ namespace Geo_Meshing
                 Handle_main._3dmm.Show();
             }
 
-            Handle_main.addhist("HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, "HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
         }
     }
 }

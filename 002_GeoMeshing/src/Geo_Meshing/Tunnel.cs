@@ -95,16 +95,9 @@ namespace Geo_Meshing
             }
             sw.Close();
 
-            _3DM.top_me = inp + ".gmm"; Handle_3dm.change_top_txb(Path.GetFileName(_3DM.top_me));
-            _3DM.top_me = inp;
-            _3DM.bot_me = outp + ".gmm"; Handle_3dm.change_bot_txb(Path.GetFileName(_3DM.bot_me));
-            _3DM.bot_me = outp;
-            Handle_main._3dmm.Show();
+            Fill.hand_pair(Handle_main, Handle_3dm, inp, outp);
 
-            Handle_main.addhist("TUN " + Handle_main.Rem_Spa(outp) + " " + x1_txb.Text + " " + y1_txb.Text + " " + x2_txb.Text + " " + y2_txb.Text + " " + elev_txb.Text + " " + rad_txb.Text);
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, "TUN " + Handle_main.Rem_Spa(outp) + " " + x1_txb.Text + " " + y1_txb.Text + " " + x2_txb.Text + " " + y2_txb.Text + " " + elev_txb.Text + " " + rad_txb.Text);
         }
     }
 }

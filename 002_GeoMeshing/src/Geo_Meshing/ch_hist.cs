@@ -21,6 +21,11 @@ namespace Geo_Meshing
             Handle_main = mhandle;
         }
 
+        /// <summary>
+        /// The project file that the Open or Create dialog chose; op_hist and cr_hist read it.
+        /// </summary>
+        public string pro_fi;
+
         public void op_hi_bu_Click(object sender, EventArgs e)
         {
             OpenFileDialog f = new OpenFileDialog();
@@ -28,18 +33,24 @@ namespace Geo_Meshing
             f.Title = "Open Project File";
             if (f.ShowDialog() == DialogResult.OK)
             {
-                string[] lin = File.ReadAllLines(f.FileName);
-                Main.his_ar_co = 0;
-                for (int i = 0; i < lin.Length - 1; i++)
-                {
-                    Main.his_arr[Main.his_ar_co] = lin[i];
-                    Main.his_ar_co++;
-                }
-                Main.poj_fi = f.FileName;
-                Main.is_hist = true;
-                Handle_main.refre_hist();
-                Close();
+                pro_fi = f.FileName;
+                op_hist();
             }
+        }
+
+        public void op_hist()
+        {
+            string[] lin = File.ReadAllLines(pro_fi);
+            Main.his_ar_co = 0;
+            for (int i = 0; i < lin.Length - 1; i++)
+            {
+                Main.his_arr[Main.his_ar_co] = lin[i];
+                Main.his_ar_co++;
+            }
+            Main.poj_fi = pro_fi;
+            Main.is_hist = true;
+            Handle_main.refre_hist();
+            Close();
         }
 
         public void cr_hi_bu_Click_1(object sender, EventArgs e)
@@ -49,13 +60,19 @@ namespace Geo_Meshing
             f.Title = "Create Project File";
             if (f.ShowDialog() == DialogResult.OK)
             {
-                Main.poj_fi = f.FileName;
-                Main.is_hist = true;
-                Main.his_ar_co = 0;
-                Handle_main.refre_hist();
-                Handle_main.write_hist();
-                Close();
+                pro_fi = f.FileName;
+                cr_hist();
             }
+        }
+
+        public void cr_hist()
+        {
+            Main.poj_fi = pro_fi;
+            Main.is_hist = true;
+            Main.his_ar_co = 0;
+            Handle_main.refre_hist();
+            Handle_main.write_hist();
+            Close();
         }
     }
 }

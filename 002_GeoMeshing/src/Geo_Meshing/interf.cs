@@ -81,22 +81,12 @@ namespace Geo_Meshing
             }
             w.Close();
 
-            Handle_main.addhist("INT " + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + Su_Pol.casi_str(pol));
-            Handle_main.refre_hist();
-            if (Main.seli > 0) { Main.seli--; } else { Main.ToEnd = true; }
-            Handle_main.lsbo_hist.SetSelected(Main.seli, true);
+            Fill.rec_step(Handle_main, "INT " + Handle_main.Rem_Spa(o_su) + " " + Handle_main.Rem_Spa(top_su) + Su_Pol.casi_str(pol));
         }
 
         private void op_top_bt_Click(object sender, EventArgs e)
         {
-            OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Geo Meshing Files (*.gmm)|*.gmm";
-            f.Title = "Open Surface";
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                top_su = f.FileName.Substring(0, f.FileName.Length - 4);
-                top_txb.Text = Path.GetFileName(f.FileName);
-            }
+            top_su = Fill.open_sur(top_su, top_txb);
         }
 
         private void paste_btn_Click(object sender, EventArgs e)
