@@ -188,6 +188,13 @@ public class MeshingTests
             Assert.Equal(Enumerable.Range(1, 204).Select(i => i.ToString()), els.Select(l => l.Split(' ')[0]));
             Assert.Equal(204, els.Select(l => string.Join(" ", l.Split(' ').Skip(5))).Distinct().Count());
             Assert.Equal(84, els.Count(l => l.Split(' ')[3] == "2"));
+            // The tetrahedra fill each layer as its wedges, pyramids and tetrahedra do: 100 and 36.8 in
+            // section (layer 2 has no thickness at x 8 to 12), 2 deep; none is flat.
+            var nod = msh.Skip(Array.IndexOf(msh, "$Nodes") + 2).TakeWhile(l => l != "$EndNodes").Select(l => l.Split(' ').Select(double.Parse).ToArray())
+                .ToDictionary(n => (int)n[0], n => new coor { cox = n[1], coy = n[2], coz = n[3] });
+            double[] vol = els.Select(l => l.Split(' ').Skip(5).Select(int.Parse).ToArray()).Select(t => Vol(nod[t[0]], nod[t[1]], nod[t[2]], nod[t[3]]) / 6).ToArray();
+            Assert.All(vol, v => Assert.True(v > 1e-9));
+            Assert.Equal(new[] { 200.0, 73.6 }, new[] { "1", "2" }.Select(g => Math.Round(vol.Where((v, i) => els[i].Split(' ')[3] == g).Sum(), 6)));
         }
     }
 

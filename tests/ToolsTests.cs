@@ -125,9 +125,11 @@ public class ToolsTests
     [InlineData("Z P5, 1, 7, 10, 11, 12, 13", "Z T3 1 7 10 13")]
     [InlineData("Z P5, 1, 8, 5, 7, 2, 9", "Z Q4 1 2 7 5 8")]
     [InlineData("Z W6, 1, 4, 5, 6, 1, 2, 3", "Z Q4 1 1 2 4 5")]
+    // A column that leans: its top corner 0.03 right of its bottom corner is still on the left.
+    [InlineData("G 17, 0.03, 5, 2;Z W6, 1, 17, 5, 6, 1, 2, 3", "Z Q4 1 1 2 17 5")]
     public void ProcessF3D_turns_the_zones_cut_by_the_plane_into_T3_and_Q4(string zone, string expected)
     {
-        string f = Grid(Dir(), zone);
+        string f = Grid(Dir(), zone.Split(';'));
         Plane_Strain.ProcessF3D(f, 5.0);
         Assert.Equal(expected, File.ReadAllLines(f + ".FLAC2D").Last());
     }

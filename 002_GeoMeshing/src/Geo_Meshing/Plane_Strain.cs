@@ -612,7 +612,7 @@ namespace Geo_Meshing
                                             write.WriteLine(aux);
                                             c2++;
 
-                                            aux = "Z T4 " + c2 + ", " + (dame[u].lzo[i].p1 + gp_off) + ", " + (dame[u].lzo[i].p4 + gp_off) + ", " + (dame[u].lzo[i].p2 + gp_off) + ", " + (dame[u].lzo[i].p5 + gp_off);
+                                            aux = "Z T4 " + c2 + ", " + (dame[u].lzo[i].p1 + gp_off) + ", " + (dame[u].lzo[i].p3 + gp_off) + ", " + (dame[u].lzo[i].p4 + gp_off) + ", " + (dame[u].lzo[i].p5 + gp_off);
                                             c2++;
                                         }
                                         else
@@ -1659,7 +1659,7 @@ namespace Geo_Meshing
 
         /// <summary>
         /// Orders four coplanar corners as lower-left, lower-right, upper-left, upper-right in x
-        /// and z. Points within 0.05 of the smallest x form the left side. Example: (0,0) a, (0,1)
+        /// and z. Points within 0.05 of the smallest x form the left side, the others the right side. Example: (0,0) a, (0,1)
         /// b, (2,0) c, (2,1) d give "a c b d". ze holds corner positions, pc their coordinates and
         /// gpl their ids.
         /// </summary>
@@ -1684,7 +1684,7 @@ namespace Geo_Meshing
 
             for (int i = 1; i < 5; i++)
             {
-                if (pc[ze[i]].cox > min) { licon1[con] = gpl[ze[i]]; licon2[con] = ze[i]; con++; }
+                if (Math.Abs(pc[ze[i]].cox - min) >= 0.05) { licon1[con] = gpl[ze[i]]; licon2[con] = ze[i]; con++; }
             }
 
             if (pc[licon2[3]].coz < pc[licon2[4]].coz) { temp = licon1[3]; licon1[3] = licon1[4]; licon1[4] = temp; }
