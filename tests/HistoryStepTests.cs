@@ -28,7 +28,7 @@ public class HistoryStepTests
         Directory.CreateDirectory(d);
         string top = Grid(Path.Combine(d, "surf"), 10), bot = Grid(Path.Combine(d, "base"), 0);
         string[] recs = { $"CEX {top}_cex 20 20 10 4 0.5", $"TUN {top}_tun 0 20 40 20 8 15",
-            $"WEX {top}_wex 11 9 2 30 10 45 1 200 45 0.5 true", $"HFI {top}_hfi {bot}_hfi 2 0 0 10 0 10 10 0 10" };
+            $"WEX {top}_wex 11 9 2 30 10 45 1 200 45 0.5 true", $"HFI {top}_hfi {bot}_hfi {top} {bot} 2 0 0 10 0 10 10 0 10" };
         File.WriteAllLines(Path.Combine(d, "p.gmms"), recs.Concat(new[] { "p.gmms" }));
 
         Main m = Lic.Main;
@@ -38,7 +38,12 @@ public class HistoryStepTests
         Main.ToEnd = true; Main.seli = 0; Main.cont_i = 0;
         m.refre_hist();
         _3DM.top_me = top; _3DM.bot_me = bot;
+        Replay(m, aind);
+        return recs;
+    }
 
+    static void Replay(Main m, int aind)
+    {
         Lic.Behind(() =>
         {
             m.lsbo_hist.SetSelected(Main.his_ar_co - aind - 1, true);
@@ -46,7 +51,6 @@ public class HistoryStepTests
             m.run_proc(null, EventArgs.Empty, aind);
         });
         Assert.Equal(4, Main.his_ar_co);
-        return recs;
     }
 
     static double Z(string file, double x, double y) =>
@@ -88,5 +92,11 @@ public class HistoryStepTests
         Assert.Equal(recs[3], Main.his_arr[3]);
         Assert.Equal(Path.Combine(d, "surf_hfi"), _3DM.top_me);
         Assert.Equal(Path.Combine(d, "base_hfi"), _3DM.bot_me);
+
+        // run again from the history: the same pair refined, the same files and record
+        string[] was = { File.ReadAllText(top), File.ReadAllText(bot) };
+        Replay(Lic.Main, 3);
+        Assert.Equal(was, new[] { File.ReadAllText(top), File.ReadAllText(bot) });
+        Assert.Equal(recs[3], Main.his_arr[3]);
     }
 }

@@ -109,6 +109,15 @@ public class HistoryTests
         Lic.Get<Button>(eh, "sav_bt").PerformClick();
         Assert.Equal(new[] { "INT r1", "INT e2", "INT r3" }, His());
         Assert.Equal("2 INT e2.gmm", Items()[1]);
+
+        // a record emptied in Edit is listed as NULL and left out of the project
+        Click("Ed_btn_Click");
+        eh = Application.OpenForms["Ed_hist"];
+        Lic.Get<TextBox[]>(eh, "rec_txb")[2].Text = "";
+        Lic.Get<Button>(eh, "sav_bt").PerformClick();
+        Assert.Equal("3 NULL", Items()[0]);
+        Click("sav_btn_Click_1");
+        Assert.Equal(new[] { "INT r1", "INT e2", "s.gmms" }, File.ReadAllLines(Main.poj_fi));
     }
 
     // Each row: the records (oldest first), the button, the list row selected, the records after.

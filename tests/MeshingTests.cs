@@ -117,6 +117,42 @@ public class MeshingTests
         foreach (conect c in dm.lzo) { Assert.True(Vol(dm.lco[c.p0 - 1], dm.lco[c.p1 - 1], dm.lco[c.p2 - 1], dm.lco[c.p3 - 1]) > 0); }
     }
 
+    // After Plane Strain or a restore (ToEnd false, a row selected), 3D Meshing opened from the menu
+    // adds its mesh's record after the others.
+    [Fact]
+    public void Mesh_from_the_3D_Meshing_menu_adds_its_record()
+    {
+        Main m = Reset();
+        string d = Dir();
+        File.WriteAllLines(Path.Combine(d, "top.gmm"), new[] { "0 0 4", "2 0 4", "2 2 4" });
+        File.WriteAllLines(Path.Combine(d, "bot.gmm"), new[] { "0 0 0", "2 0 0", "2 2 0" });
+        _3DM.top_me = Path.Combine(d, "top"); _3DM.bot_me = Path.Combine(d, "bot");
+        Main.his_arr[0] = "INT r1"; Main.his_ar_co = 1; Main.is_hist = true;
+        m.refre_hist();
+        Main.ToEnd = false;
+        m.lsbo_hist.SetSelected(0, true);
+        Lic.Behind(() => Call(m, "dMeshingToolStripMenuItem_Click"));
+        m._3dmm.Me_bu_Click_1(null, EventArgs.Empty);
+        Assert.Equal("INT r1", Main.his_arr[0]);
+        Assert.StartsWith("3DM " + _3DM.bot_me, Main.his_arr[1]);
+    }
+
+    // These openers close the tools and forget them, so a pick in the 3D view after them goes nowhere.
+    [Theory]
+    [InlineData("dMeshingToolStripMenuItem_Click")]
+    [InlineData("dMeshingToolStripMenuItem1_Click")]
+    [InlineData("interpolateStateParameterToolStripMenuItem_Click")]
+    [InlineData("assignAreasToolStripMenuItem_Click")]
+    public void A_pick_after_an_opener_that_closes_the_tools_goes_nowhere(string opener)
+    {
+        Main m = Reset();
+        Main.is_hist = true;
+        Lic.Behind(() => { Call(m, "PolygonalFillToolStripMenuItem_Click"); Call(m, opener); });
+        typeof(Main).GetMethod("control_cor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { null, new topo_render_v7.MyControlEventArgs(1, 2, 3) });
+        Assert.Equal(0, Main.cont_i);
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m).ToArray()) f.Close();
+    }
+
     static Plane_Strain NewPS(Main m)
     {
         _3DM t = New3DM(m);

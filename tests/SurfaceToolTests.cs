@@ -96,6 +96,55 @@ public class SurfaceToolTests
         Assert.True(Main.AllMesh[Main.calme - 1].lnod.Count > 0 && Main.AllMesh[Main.calme - 1].lzon.Count > 0);
     }
 
+    static void Open(Main m, string opener) =>
+        typeof(Main).GetMethod(opener, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, new object[] { null, EventArgs.Empty });
+
+    // Add/Subtract shows its 3D Meshing on its own; the Finer opener closes it, so Finer's Generate
+    // must still record, and 3D Meshing opened next shows and meshes Finer's pair.
+    [Fact]
+    public void Finer_after_Add_Subtract_hands_its_pair_to_the_next_3D_Meshing()
+    {
+        Main m = Fresh();
+        Main.is_hist = true; Main.calme = 0;
+        string d = NewDir(), top = Grid(d, "top", x => 0), sec = Grid(d, "sec", x => 5);
+        _3DM.top_me = top;
+        Lic.Behind(() =>
+        {
+            Open(m, "dAddSubstractSurfaceToolStripMenuItem_Click");
+            Hgst_Lwst h = Lic.Get<Hgst_Lwst>(m, "hst_lst");
+            typeof(Hgst_Lwst).GetField("sec_su", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h, sec);
+            Pol(h, -1, -1, 21, -1, 21, 11, -1, 11);
+            h.ge_mse_bt_Click(null, EventArgs.Empty);
+            Open(m, "finerMeshToolStripMenuItem_Click");
+            Finer f = Lic.Get<Finer>(m, "fi_me");
+            Pol(f, -1, -1, 11, -1, 11, 11, -1, 11);
+            f.ge_mse_bt_Click(null, EventArgs.Empty);
+            Open(m, "dMeshingToolStripMenuItem_Click");
+        });
+        Assert.StartsWith("FIN " + top + "_add_fin " + top + "_fin ", Main.his_arr[1]);
+        Assert.Equal("top_add_fin.gmm top_fin.gmm", Lic.Get<TextBox>(m._3dmm, "top_txb").Text + " " + Lic.Get<TextBox>(m._3dmm, "bot_txb").Text);
+        m._3dmm.Me_bu_Click_1(null, EventArgs.Empty);
+        Assert.StartsWith("3DM " + top + "_fin " + top + "_add_fin ", Main.his_arr[2]);
+        int zones = Main.AllMesh[0].lzon.Count;
+        Assert.True(zones > 0);
+
+        // Run From-To over FIN, 3DM (Run, then its dialog's Run button)
+        string[] his = Main.his_arr.Take(3).ToArray();
+        File.Delete(top + "_fin.gmm");
+        Lic.Behind(() =>
+        {
+            Open(m, "run_btn_Click");
+            Form rh = Application.OpenForms.OfType<run_hist>().Last();
+            Lic.Get<TextBox>(rh, "from_txb").Text = "2";
+            Lic.Get<TextBox>(rh, "to_txb").Text = "3";
+            Lic.Get<Button>(rh, "run_btn").PerformClick();
+        });
+        Assert.Equal(2, Main.calme);
+        Assert.Equal(zones, Main.AllMesh[1].lzon.Count);
+        Assert.True(File.Exists(top + "_fin.gmm"));
+        Assert.Equal(his, Main.his_arr.Take(Main.his_ar_co).ToArray());
+    }
+
     [Fact]
     public void Interface_writes_the_triangles_whose_centroid_is_inside()
     {

@@ -47,7 +47,7 @@ namespace Geo_Meshing
         {
             for (int i = 0; i < cou; i++)
             {
-                Main.his_arr[fir + i] = rec_txb[i].Text;
+                Main.his_arr[fir + i] = rec_txb[i].Text == "" ? "vacio" : rec_txb[i].Text;
             }
             Handle_main.refre_hist();
             Close();

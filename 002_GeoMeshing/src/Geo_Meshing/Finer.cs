@@ -81,7 +81,7 @@ namespace Geo_Meshing
             Su_Pol.wr_gmm(o_bot, bot);
 
             _3DM.top_me = o_top; _3DM.bot_me = o_bot;
-            if (Handle_main._3dmm != null)
+            if (Handle_main._3dmm != null && !Handle_main._3dmm.IsDisposed)
             {
                 Handle_main._3dmm.change_top_txb(Path.GetFileName(o_top + ".gmm"));
                 Handle_main._3dmm.change_bot_txb(Path.GetFileName(o_bot + ".gmm"));

@@ -4,7 +4,8 @@
  * whose centroid lies inside the polygon is split in four at its edge midpoints, in the top and in
  * the bottom alike.
  * Both refined surfaces are written beside their inputs and handed to _3DM; the step is recorded
- * as "HFI <new top> <new bottom> passes x1 y1 x2 y2 ...".
+ * as "HFI <new top> <new bottom> <top> <bottom> passes x1 y1 x2 y2 ...", and restoring it puts the
+ * input pair back so that a replay refines the same surfaces.
  */
 using System;
 using System.Collections.Generic;
@@ -63,8 +64,10 @@ namespace Geo_Meshing
         public void restore_Hor_Finer(string info)
         {
             string[] tk = info.Split(' ');
-            npas_txb.Text = tk[3];
-            Su_Pol.set_casi(this, tk, 4, 60);
+            _3DM.top_me = Handle_main.Add_Spa(tk[3]);
+            _3DM.bot_me = Handle_main.Add_Spa(tk[4]);
+            npas_txb.Text = tk[5];
+            Su_Pol.set_casi(this, tk, 6, 60);
         }
 
         public void ge_mse_bt_Click_1(object sender, EventArgs e)
@@ -88,7 +91,7 @@ namespace Geo_Meshing
                 Handle_main._3dmm.Show();
             }
 
-            Fill.rec_step(Handle_main, "HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
+            Fill.rec_step(Handle_main, "HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + Handle_main.Rem_Spa(intop) + " " + Handle_main.Rem_Spa(inbot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
         }
     }
 }

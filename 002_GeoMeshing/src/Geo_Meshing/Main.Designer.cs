@@ -1634,6 +1634,7 @@ namespace Geo_Meshing
                 }
             }
 
+            reset_forms();
             _3dmm = new _3DM(this, islic, lic_days, lic_dat, lic_dat2, cod_str);
             Tool_pnl.Controls.Clear();
             _3dmm.TopLevel = false;
@@ -1641,6 +1642,8 @@ namespace Geo_Meshing
             _3dmm.Dock = DockStyle.Fill;
             Tool_pnl.Controls.Add(_3dmm);
             _3dmm.Show();
+
+            ToEnd = true;
         }
 
         private void dMeshingToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1684,6 +1687,7 @@ namespace Geo_Meshing
                 }
             }
 
+            reset_forms();
             _3dmm = new _3DM(this, islic, lic_days, lic_dat, lic_dat2, cod_str);
             fmt = new FMT(this, _3dmm, islic, lic_days, lic_dat, lic_dat2, cod_str, lic_typ);
             Plane_Strain ps = new Plane_Strain(this, fmt, _3dmm);
@@ -1741,6 +1745,7 @@ namespace Geo_Meshing
                 }
             }
 
+            reset_forms();
             Inter pl = new Inter(this, islic, lic_days, lic_dat, lic_dat2, cod_str);
             pl.Show();
         }
@@ -1787,6 +1792,7 @@ namespace Geo_Meshing
                     Application.OpenForms[i].Close();
                 }
             }
+            reset_forms();
             AssArea aa = new AssArea(islic, lic_days, lic_dat, lic_dat2, cod_str);
             aa.Show();
         }

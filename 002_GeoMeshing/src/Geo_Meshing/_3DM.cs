@@ -16,7 +16,8 @@ namespace Geo_Meshing
     public partial class _3DM : Form
     {
         /// <summary>
-        /// The surfaces meshed next, paths without ".gmm"; the tools set them when they hand over.
+        /// The surfaces meshed next, paths without ".gmm"; the tools set them when they hand over,
+        /// and a new 3D Meshing shows them in its boxes.
         /// </summary>
         public static string top_me;
         public static string bot_me;
@@ -57,6 +58,8 @@ namespace Geo_Meshing
                 MessageBox.Show("Incorrect License File", "License Message", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 Application.Exit();
             }
+            if (top_me != null) { change_top_txb(Path.GetFileName(top_me + ".gmm")); }
+            if (bot_me != null) { change_bot_txb(Path.GetFileName(bot_me + ".gmm")); }
         }
 
         public void change_top_txb(string name) { top_txb.Text = name; }
