@@ -181,14 +181,16 @@ namespace Geo_Meshing
         }
 
         /// <summary>
-        /// Hands the pair to 3D Meshing as FMT does (paths without .gmm).
+        /// Hands the pair to 3D Meshing as FMT does (paths without .gmm); with no 3D Meshing form open
+        /// the pair waits for the next one.
         /// </summary>
         public static void hand_pair(Main m, _3DM t, string top, string bot)
         {
-            _3DM.top_me = top + ".gmm"; t.change_top_txb(Path.GetFileName(_3DM.top_me));
             _3DM.top_me = top;
-            _3DM.bot_me = bot + ".gmm"; t.change_bot_txb(Path.GetFileName(_3DM.bot_me));
             _3DM.bot_me = bot;
+            if (t == null || t.IsDisposed) { return; }
+            t.change_top_txb(Path.GetFileName(top + ".gmm"));
+            t.change_bot_txb(Path.GetFileName(bot + ".gmm"));
             m._3dmm.Show();
         }
 

@@ -80,13 +80,7 @@ namespace Geo_Meshing
             Su_Pol.wr_gmm(o_top, top);
             Su_Pol.wr_gmm(o_bot, bot);
 
-            _3DM.top_me = o_top; _3DM.bot_me = o_bot;
-            if (Handle_main._3dmm != null && !Handle_main._3dmm.IsDisposed)
-            {
-                Handle_main._3dmm.change_top_txb(Path.GetFileName(o_top + ".gmm"));
-                Handle_main._3dmm.change_bot_txb(Path.GetFileName(o_bot + ".gmm"));
-                Handle_main._3dmm.Show();
-            }
+            Fill.hand_pair(Handle_main, Handle_main._3dmm, o_top, o_bot);
 
             Fill.rec_step(Handle_main, "FIN " + Handle_main.Rem_Spa(o_top) + " " + Handle_main.Rem_Spa(o_bot) + " " + Handle_main.Rem_Spa(top_su) + " " + Handle_main.Rem_Spa(bot_su) + Su_Pol.casi_str(pol));
         }

@@ -9,7 +9,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 
 namespace Geo_Meshing
@@ -82,14 +81,7 @@ namespace Geo_Meshing
             Su_Pol.wr_gmm(otop, top);
             Su_Pol.wr_gmm(obot, bot);
 
-            _3DM.top_me = otop;
-            _3DM.bot_me = obot;
-            if (Handle_main._3dmm != null && !Handle_main._3dmm.IsDisposed)
-            {
-                Handle_main._3dmm.change_top_txb(Path.GetFileName(otop + ".gmm"));
-                Handle_main._3dmm.change_bot_txb(Path.GetFileName(obot + ".gmm"));
-                Handle_main._3dmm.Show();
-            }
+            Fill.hand_pair(Handle_main, Handle_main._3dmm, otop, obot);
 
             Fill.rec_step(Handle_main, "HFI " + Handle_main.Rem_Spa(otop) + " " + Handle_main.Rem_Spa(obot) + " " + Handle_main.Rem_Spa(intop) + " " + Handle_main.Rem_Spa(inbot) + " " + npas_txb.Text + Su_Pol.casi_str(pol));
         }
