@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Geo_Meshing;
 using Xunit;
 
@@ -77,6 +78,25 @@ public class HistoryStepTests
         Assert.Equal(aind == 2 ? recs[2].Replace(" 11 9 ", " 10 10 ") : recs[aind], Main.his_arr[aind]);
         Assert.Equal(Path.Combine(d, "surf"), _3DM.top_me);
         Assert.Equal(outp, _3DM.bot_me);
+    }
+
+    [Fact]
+    public void Wedge_paste_takes_two_lines_of_x_y_z()
+    {
+        RunStep(2, out string d);
+        W_Exc w = Lic.Get<W_Exc>(Lic.Main, "wexc");
+        string[] boxes = { "x1_txb", "y1_txb", "z1_txb", "x2_txb", "y2_txb", "z2_txb" };
+        Func<string[]> shown = () => boxes.Select(b => Lic.Get<TextBox>(w, b).Text).ToArray();
+        string[] was = shown();
+        // A line short of a column gives the format message and leaves the boxes.
+        Clipboard.SetText("1 2 3\n4 5");
+        HistoryTests.Answer(DialogResult.OK);
+        typeof(W_Exc).GetMethod("paste_btn_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, new object[] { null, EventArgs.Empty });
+        Assert.Equal(was, shown());
+        // One floor elevation: the two z boxes follow each other.
+        Clipboard.SetText("1 2 3\r\n4\t5\t3");
+        typeof(W_Exc).GetMethod("paste_btn_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, new object[] { null, EventArgs.Empty });
+        Assert.Equal(new[] { "1", "2", "3", "4", "5", "3" }, shown());
     }
 
     [Fact]

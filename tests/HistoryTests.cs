@@ -33,7 +33,7 @@ public class HistoryTests
 
     // Answers the modal boxes shown next, one a tick and in order: an action acts on the box, a form
     // gets the click of the button named, a message box or a file dialog the result.
-    static void Answer(params object[] ans)
+    internal static void Answer(params object[] ans)
     {
         int n = 0;
         Form last = null;
@@ -199,6 +199,14 @@ public class HistoryTests
         Assert.Equal(new[] { om.lnod.Count, om.lzon.Count }, new[] { Main.AllMesh[1].lnod.Count, Main.AllMesh[1].lzon.Count });
         Assert.Equal(96, File.ReadAllLines(pc + "_mesh_bot.gmm").Length);
         Assert.Equal(his, His());
+
+        // A first step whose folder is gone: Path Not Found, and the view is on again.
+        Set(his[0].Replace(pc, @"\gone\pc"));
+        m.lsbo_hist.SetSelected(0, true);
+        Answer(DialogResult.OK);
+        Run("1");
+        Assert.True(Lic.Get<CheckBox>(m, "ch_box_onoff").Checked);
+        Assert.Equal(2, Main.calme);
     }
 
     [Fact]

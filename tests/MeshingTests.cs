@@ -235,6 +235,24 @@ public class MeshingTests
     }
 
     [Fact]
+    public void Plane_strain_meshes_again_in_the_folder_where_a_layer_made_no_grid()
+    {
+        Main m = Reset();
+        string d = Dir();
+        // A one-point layer 1 gives no top points, so neither layer is meshed: each _mesh.gmm is its top.
+        File.WriteAllLines(Path.Combine(d, "lays.txt"), new[] { "lay0", "0 0", "20 0", "lay1", "10 5", "lay2", "0 9", "20 9" });
+        Plane_Strain ps = NewPS(m);
+        Lic.Get<RadioButton>(ps, "TXT_rb").Checked = true;
+        typeof(Plane_Strain).GetField("cad_txt_file", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Path.Combine(d, "lays.txt"));
+        typeof(Plane_Strain).GetField("path", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, d);
+        AnalyseMesh(ps);
+        Call(ps, "mesh_btn_Click");
+        Assert.Empty(Directory.GetFiles(d, "*_Grid.*"));
+        foreach (string l in new[] { "lay1", "lay2" })
+            Assert.Equal(File.ReadAllLines(Path.Combine(d, l + ".gmm")), File.ReadAllLines(Path.Combine(d, l + "_mesh.gmm")));
+    }
+
+    [Fact]
     public void Plane_strain_from_a_drawing_reads_the_numbered_layers()
     {
         Main m = Reset();

@@ -36,11 +36,25 @@ public class ToolsTests
         SCC scc = new SCC(m, Lic.islic, Lic.lic_days, Lic.lic_dat, Lic.lic_dat2, Lic.cod_str);
         SCC.top_me = Path.Combine(d, "top");
         SCC.bot_me = Path.Combine(d, "bot");
+        // An increment that is not a number leaves Generate off.
+        Lic.Get<TextBox>(scc, "Cu_In_txb").Text = "2a";
+        Assert.False(Lic.Get<Button>(scc, "Ge_bu").Enabled);
         Lic.Get<TextBox>(scc, "Cu_In_txb").Text = "2";
+        Assert.True(Lic.Get<Button>(scc, "Ge_bu").Enabled);
         Click(scc, "Ge_bu_Click");
 
         Assert.Equal(new[] { "Volume (Cubic Units) Elevation (Units)", "0 0", "200 2", "400 4", "600 6", "800 8", "1000 10" },
             File.ReadAllLines(Path.Combine(d, "SCC_top.txt")));
+
+        // 100 deep in steps of 0.01: a row for each of the 10,000 levels.
+        File.WriteAllLines(Path.Combine(d, "deep.gmm"), tri.Select(p => p + " 100"));
+        scc = new SCC(m, Lic.islic, Lic.lic_days, Lic.lic_dat, Lic.lic_dat2, Lic.cod_str);
+        SCC.top_me = Path.Combine(d, "deep");
+        Lic.Get<TextBox>(scc, "Cu_In_txb").Text = "0.01";
+        Click(scc, "Ge_bu_Click");
+        string[] deep = File.ReadAllLines(Path.Combine(d, "SCC_deep.txt"));
+        Assert.Equal(10002, deep.Length);
+        Assert.Equal(new[] { "1 0.01", "10000 100" }, new[] { deep[2], deep.Last() });
     }
 
     static Inter NewInter(string d, string zones, string db)
@@ -75,7 +89,14 @@ public class ToolsTests
         string zones = "0 0 0 1 -60 -60 -100 30\n0 0 -2 2 -60 -60 -100 30\n10 0 -2 3 -60 -60 -100 30\n";
         string db = "x y z qt fs u2\n0 0 0 2 10 130\n0 0 -1 2 20 130\n0 0 -2 2 40 130\n10 0 0 2 5 130\n10 0 -1 2 30 130\n10 0 -2 2 60 130\n";
 
-        Inter it = NewInter(d, zones, db);
+        // A zone file with a group column and no widget.txt is refused; the same form then computes
+        // from the eight-column file with its slope box back.
+        Inter it = NewInter(d, zones.Replace(" 30\n", " 30 g\n"), db);
+        // Partial entries are let through while typing.
+        foreach (string box in new[] { "crit_slp_tbx", "perce" }) foreach (string t in new[] { "-", ".", "1.22" }) Lic.Get<TextBox>(it, box).Text = t;
+        Click(it, "ge_po_ex_bt_Click");
+        Assert.False(File.Exists(Path.Combine(d, "ZoGp_inter.txt")));
+        File.WriteAllText(Path.Combine(d, "zones.txt"), zones);
         Click(it, "ge_po_ex_bt_Click");
         // -ln((Q(1-Bq)+1)/k)/m of each coincident point (fs 10, 40 and 60).
         Assert.Equal(new[] { "1 -0.055", "2 -0.177", "3 -0.237" }, File.ReadAllLines(Path.Combine(d, "ZoGp_inter.txt")));
@@ -89,6 +110,13 @@ public class ToolsTests
         Assert.Equal(4, idx.Length);
         Assert.Equal("CTPU # 2", idx[2]);
         Assert.Equal("Data Points:  3      East:  10         North:  0         Min Elevation:  -2       Max Elevation:  0", idx[3]);
+
+        // A Bin Size under twice the interval gives blocks of two rows: (fs 10, 20) then (40).
+        it = NewInter(d, zones, db);
+        Lic.Get<CheckBox>(it, "sta_chb").Checked = true;
+        Lic.Get<TextBox>(it, "dod_txb").Text = "0.02";
+        Click(it, "ge_po_ex_bt_Click");
+        Assert.Equal(new[] { "1 -0.055 1", "2 -0.177 1", "3 -0.237 2" }, File.ReadAllLines(Path.Combine(d, "ZoGp_inter.txt")));
     }
 
     // Gridpoints of the grids below: those with y = 5 lie on the cutting plane.
@@ -111,6 +139,10 @@ public class ToolsTests
 
         F3DtoF2D f3f2 = new F3DtoF2D();
         Set(f3f2, "me_fi", f);
+        // A Y that is not a number writes nothing and keeps the window.
+        Lic.Get<TextBox>(f3f2, "ypc_txb").Text = "y5";
+        Click(f3f2, "Gen_bt_Click");
+        Assert.False(File.Exists(f + ".FLAC2D") || f3f2.IsDisposed);
         Lic.Get<TextBox>(f3f2, "ypc_txb").Text = "5";
         Click(f3f2, "Gen_bt_Click");
 

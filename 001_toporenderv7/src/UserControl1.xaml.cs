@@ -30,10 +30,9 @@ namespace topo_render_v7
         /// </summary>
         private bool fl_bo = true;
         /// <summary>
-        /// Static, so every construction replaces the array that all instances read; only the first
-        /// NuSu entries are used.
+        /// The surfaces this control was constructed with; only the first NuSu entries are used.
         /// </summary>
-        public static MaSur[] MaSu = new MaSur[1000];
+        public MaSur[] MaSu = new MaSur[1000];
         /// <summary>
         /// Bounding box of all input points, its centre, and the corner offset distance used when
         /// check_ is set; load_topo fills them and the handlers read them to convert between scene
@@ -322,13 +321,13 @@ namespace topo_render_v7
             // start at NuSu plus one.
             topo.Children.Add(light);
 
-            // The camera sits on the Z axis at cenz plus the larger horizontal extent and looks
-            // straight down before its transform applies; a 900 by 600 box with cenz 100 puts it
-            // at 1000.
+            // The camera sits on the Z axis at the larger horizontal extent above the centred data
+            // and looks straight down before its transform applies; a 900 by 600 box puts it at
+            // 900.
             PerspectiveCamera Cam3d = new PerspectiveCamera();
             Cam3d = new PerspectiveCamera();
             // Position the camera above the center
-            Cam3d.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+            Cam3d.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
             // Point the camera straight down
             Cam3d.LookDirection = new Vector3D(0, 0, -1);
             // Field of view
@@ -860,7 +859,7 @@ namespace topo_render_v7
             if (fl_bo == true)
             {
                 OrthographicCamera FlatCam = new OrthographicCamera();
-                FlatCam.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+                FlatCam.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                 FlatCam.LookDirection = new Vector3D(0, 0, -1);
 
                 // The orthographic width covers 110% of the larger extent; a 900 by 600 box gives
@@ -910,7 +909,7 @@ namespace topo_render_v7
                 PerspectiveCamera Cam3d2 = new PerspectiveCamera();
                 Cam3d2 = new PerspectiveCamera();
                 // Position the camera above the center
-                Cam3d2.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+                Cam3d2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                 // Point the camera straight down
                 Cam3d2.LookDirection = new Vector3D(0, 0, -1);
                 // Field of view

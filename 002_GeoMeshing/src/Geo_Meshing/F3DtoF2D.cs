@@ -40,9 +40,9 @@ namespace Geo_Meshing
 
         private void Gen_bt_Click(object sender, EventArgs e)
         {
-            if (ypc_txb.Text != "")
+            double ypc;
+            if (double.TryParse(ypc_txb.Text, out ypc))
             {
-                double ypc =Convert.ToDouble(ypc_txb.Text);
                 Plane_Strain.ProcessF3D(me_fi, ypc);
                 // The dialog closes only after ProcessF3D returns.
                 this.Close();

@@ -52,7 +52,7 @@ namespace Geo_Meshing
                 "                                      k = k0+k1*ln(Mtc), m = m0+m1*ln(Mtc)",
                 "",
                 "Note 1 (Statistical Analysis): a sounding is a run of consecutive database lines of the same x.",
-                "Each sounding is cut into blocks of twice the whole part of Bin Size / CPTu data interval / 2 lines and every value of a",
+                "Each sounding is cut into blocks of twice the whole part of Bin Size / CPTu data interval / 2 lines (at least two) and every value of a",
                 "block becomes the block's Percentile (values within -0.5 and 0.5, bins of 0.001).",
                 "CPTU_index_file.txt lists the soundings: number, data points, East, North, min and max elevation.",
                 "Show Data plots the raw and smoothed values of each sounding and does not interpolate.",

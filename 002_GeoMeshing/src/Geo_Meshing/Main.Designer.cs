@@ -153,7 +153,7 @@ namespace Geo_Meshing
 
             if (m.Msg == wmNcHitTest)
             {
-                Point p = new Point(m.LParam.ToInt32());
+                Point p = new Point(unchecked((int)m.LParam.ToInt64()));
                 p = this.PointToClient(p);
 
                 if (p.Y < cCaption)

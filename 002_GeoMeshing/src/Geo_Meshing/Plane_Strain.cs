@@ -634,7 +634,7 @@ namespace Geo_Meshing
                                 // indices.
                                 if (dame[u].lzo[i].nam == "B8") 
                                 {
-                                    aux = "Z B*, " + c2 + ", " + (dame[u].lzo[i].p0 + gp_off) + ", " + (dame[u].lzo[i].p1 + gp_off) + ", " + (dame[u].lzo[i].p2 + gp_off) + ", " + (dame[u].lzo[i].p3 + gp_off) + ", " + (dame[u].lzo[i].p4 + gp_off) + ", " + (dame[u].lzo[i].p5 + gp_off) + ", " + (dame[u].lzo[i].p6 + gp_off) + ", " + (dame[u].lzo[i].p7 + gp_off);
+                                    aux = "Z B8, " + c2 + ", " + (dame[u].lzo[i].p0 + gp_off) + ", " + (dame[u].lzo[i].p1 + gp_off) + ", " + (dame[u].lzo[i].p2 + gp_off) + ", " + (dame[u].lzo[i].p3 + gp_off) + ", " + (dame[u].lzo[i].p4 + gp_off) + ", " + (dame[u].lzo[i].p5 + gp_off) + ", " + (dame[u].lzo[i].p6 + gp_off) + ", " + (dame[u].lzo[i].p7 + gp_off);
                                     c2++;
                                 }
                                 // Writes the zone line built above: the only line for whole zones,
@@ -781,7 +781,7 @@ namespace Geo_Meshing
                     // next layer still has a bottom file.
                     if (set_run && !System.IO.File.Exists(path + "\\" + lay_ci + "_Grid.FLAC2D") && !System.IO.File.Exists(path + "\\" + lay_ci + "_Grid.FLAC3D"))
                     {
-                        System.IO.File.Copy(path+"\\"+lay_ci+".gmm", path + "\\" + lay_ci + "_mesh.gmm");
+                        System.IO.File.Copy(path+"\\"+lay_ci+".gmm", path + "\\" + lay_ci + "_mesh.gmm", true);
                     }
                 }
 
@@ -879,8 +879,9 @@ namespace Geo_Meshing
                             }
                             else if (lin[cp].Split(' ')[0] == "Z")
                             {
-                                // "Z T4 " and "Z T4, " lines are parsed: element type 4 with two
-                                // tags, both the layer number, followed by the four merged node ids.
+                                // Only "Z T4 " and "Z T4, " lines become elements: element type 4
+                                // with two tags, both the layer number, followed by the four merged
+                                // node ids.
                                 if (lin[cp].Split(' ')[1].TrimEnd(',') == "T4")
                                 {
                                     aux = zonu.ToString() + " 4 2 " + ci.ToString() + " " + ci.ToString() + " ";
@@ -888,9 +889,9 @@ namespace Geo_Meshing
                                     aux += coat[System.Convert.ToInt32(lin[cp].Split(' ')[4].Substring(0, lin[cp].Split(' ')[4].Length - 1)) + zo_c].cid2.ToString() + " ";
                                     aux += coat[System.Convert.ToInt32(lin[cp].Split(' ')[5].Substring(0, lin[cp].Split(' ')[5].Length - 1)) + zo_c].cid2.ToString() + " ";
                                     aux += coat[System.Convert.ToInt32(lin[cp].Split(' ')[6]) + zo_c].cid2.ToString();
+                                    tara[zonu] = aux;
+                                    zonu++;
                                 }
-                                tara[zonu] = aux;
-                                zonu++;
                             }
                         }
                         zo_c = c1 - 1;

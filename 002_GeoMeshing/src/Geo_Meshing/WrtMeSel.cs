@@ -133,9 +133,9 @@ namespace Geo_Meshing
                     if (Handle_wm.bli[j]) { chb.Checked = true; }
                     else { chb.Checked = false; }
                     chb.MouseClick += new MouseEventHandler(this.hist_MouseClick);
-                    // Named by page row, "Export0" to "Export19", so the name has 7 or 8
-                    // characters, which hist_MouseClick parses back.
-                    chb.Name = "Export" + (i).ToString();
+                    // Named by place on the page, "Export0" to "Export19", so the name has 7 or
+                    // 8 characters, which hist_MouseClick parses back; a null entry keeps its place.
+                    chb.Name = "Export" + (j - mini).ToString();
                     chb.BackColor = Color.Transparent;
                     chb.Text = "Export";
                     if (Main.AllMesh[j] == null) { chb.Enabled = false; }

@@ -49,7 +49,7 @@ namespace Geo_Meshing
             if (info.Split(' ')[4] == "false")
             {
                 flat_me_chb.Checked = false;
-                if (info.Split(' ')[5] == "true") { clean_chb.Checked = true; }
+                if (info.Split(' ')[5] == "true") { clean_chb.Checked = true; } else { clean_chb.Checked = false; }
                 tole_txb.Text = info.Split(' ')[6];
             }
             else
@@ -108,7 +108,7 @@ namespace Geo_Meshing
                 else { Kr_rb.Checked = true; }
             }
 
-            if (info.Split(' ')[info.Split(' ').Count() - 1] == "true") { ParZ_chb.Checked = true; }
+            if (info.Split(' ')[info.Split(' ').Count() - 1] == "true") { ParZ_chb.Checked = true; } else { ParZ_chb.Checked = false; }
         }
         public void change_pts_txb(string in_text)
         {
@@ -146,6 +146,7 @@ namespace Geo_Meshing
                         //open dialog to set name/location
                         SaveFileDialog f = new SaveFileDialog();
                         f.Title = "Save MapBox File";
+                        f.Filter = "Text Files (*.txt)|*.txt";
                         f.FileName = "MapBox_UTM.txt";
                         if (f.ShowDialog() == DialogResult.OK)
                         {
@@ -741,6 +742,7 @@ namespace Geo_Meshing
             }
 
             StreamWriter gmesh = File.CreateText(name1 + ".gmm");
+            string[] tv = new string[3];
             for (int rx = 0; rx < rtri; rx++)
             {
                 detn1 = false; detn2 = false; detn3 = false;
@@ -748,21 +750,23 @@ namespace Geo_Meshing
                 {
                     if (all_tri[rx].p1 == all_coor[lm].puid)
                     {
-                        gmesh.WriteLine(all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString());
+                        tv[0] = all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString();
                         detn1 = true;
                     }
                     if (all_tri[rx].p2 == all_coor[lm].puid)
                     {
-                        gmesh.WriteLine(all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString());
+                        tv[1] = all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString();
                         detn2 = true;
                     }
                     if (all_tri[rx].p3 == all_coor[lm].puid)
                     {
-                        gmesh.WriteLine(all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString());
+                        tv[2] = all_coor[lm].cox.ToString() + " " + all_coor[lm].coy.ToString() + " " + all_coor[lm].cozt.ToString();
                         detn3 = true;
                     }
                     if (detn1 == true && detn2 == true && detn3 == true) { break; }
                 }
+                // Written in the triangle's own vertex order, so its winding is kept.
+                gmesh.WriteLine(tv[0]); gmesh.WriteLine(tv[1]); gmesh.WriteLine(tv[2]);
             }
             gmesh.Close();
         }

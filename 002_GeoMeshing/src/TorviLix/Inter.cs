@@ -278,6 +278,12 @@ namespace Geo_Meshing
                         flag1 = false;
                     }
                 }
+                // Eight columns after a nine-column run: the slope box is enabled and refilled.
+                else if (!crit_slp_tbx.Enabled)
+                {
+                    crit_slp_tbx.Enabled = true;
+                    crit_slp_tbx.Text = "1.22";
+                }
 			}
 
 			if (flag1)
@@ -531,9 +537,8 @@ namespace Geo_Meshing
 				{
 					// cta is half the number of rows per block: dod_txb over the data interval
 					// over two, truncated. The defaults 1.0 and 0.02 give 25, so blocks are 50
-					// rows. A result below 1 gives empty blocks, and the block loop below then
-					// cannot advance.
-					int cta = (int)(Convert.ToDouble(dod_txb.Text) / Convert.ToDouble(cptu_int_txb.Text) / 2);   //Dod/intv
+					// rows. A result below 1 is taken as 1, so a block holds at least two rows.
+					int cta = Math.Max(1, (int)(Convert.ToDouble(dod_txb.Text) / Convert.ToDouble(cptu_int_txb.Text) / 2));   //Dod/intv
 
 					double[] tfr_yy = new double[10000000];
 
@@ -884,19 +889,20 @@ namespace Geo_Meshing
 		}
 
 		/// <summary>
-		/// Keeps the percentile within 0..100 while typing. Empty text and a lone minus sign are
-		/// let through so a value can still be entered, and any other non-number makes Convert
-		/// throw. Each correction sets Text again, and the rerun then accepts the bounded value.
+		/// Keeps the percentile within 0..100 while typing. Text that is not a number yet, such as
+		/// an empty box, a lone minus sign or a lone dot, is let through so a value can still be
+		/// entered. Each correction sets Text again, and the rerun then accepts the bounded value.
 		/// </summary>
 		private void perce_TextChanged(object sender, System.EventArgs e)
 		{
-			if (perce.Text != "" && perce.Text != "-")
+			double pc;
+			if (double.TryParse(perce.Text, out pc))
 			{
-				if (Convert.ToDouble(perce.Text) > 100)
+				if (pc > 100)
 				{
 					perce.Text = "100";
 				}
-				if (Convert.ToDouble(perce.Text) < 0)
+				if (pc < 0)
 				{
 					perce.Text = "0";
 				}
@@ -919,15 +925,16 @@ namespace Geo_Meshing
 		}
 
 		/// <summary>
-		/// Recomputes the friction angle on every edit. Empty text is skipped, which also covers
-		/// Compute clearing the box in widget mode; a partial entry such as a lone dot makes
-		/// Convert throw.
+		/// Recomputes the friction angle on every edit. Text that is not a number yet is skipped,
+		/// which covers empty text (Compute clearing the box in widget mode) and a partial entry
+		/// such as a lone dot.
 		/// </summary>
 		private void crit_slp_tbx_TextChanged(object sender, System.EventArgs e)
 		{
-			if (crit_slp_tbx.Text != "")
+			double slp;
+			if (double.TryParse(crit_slp_tbx.Text, out slp))
 			{
-				crit_fric.Text = string.Format("{0:F1}", Math.Asin(3 * Convert.ToDouble(crit_slp_tbx.Text) / (6 + Convert.ToDouble(crit_slp_tbx.Text))) * 180d / Math.PI);
+				crit_fric.Text = string.Format("{0:F1}", Math.Asin(3 * slp / (6 + slp)) * 180d / Math.PI);
 			}
 		}
 
@@ -1148,8 +1155,10 @@ namespace Geo_Meshing
                 }
             }
             // fpop.di starts at 100000 and follows the closest point that passes any octant test
-            // in the second scan, and that point's group becomes the result's grp. c_xy_n is reset
-            // so the second scan starts with empty octants.
+            // in the second scan, and that point's group becomes the result's grp. The rule is
+            // chosen from the first scan, then c_xy_n is reset so the second scan starts with empty
+            // octants.
+            bool n_rule = (c_xy_n[0] + c_xy_n[1] + c_xy_n[2] + c_xy_n[3]) <= (c_xy_p[0] + c_xy_p[1] + c_xy_p[2] + c_xy_p[3]);
             fpop.di = 100000;
             c_xy_n[0] = 100000;
             c_xy_n[1] = 100000;
@@ -1162,7 +1171,7 @@ namespace Geo_Meshing
             // Picks the boundary rule for the second scan: this branch uses the n rule and the
             // else branch the p rule. A zone point lying exactly on a line of constant x or y
             // through the target therefore lands in a different octant depending on the branch.
-            if ((c_xy_n[0] + c_xy_n[1] + c_xy_n[2] + c_xy_n[3]) <= (c_xy_p[0] + c_xy_p[1] + c_xy_p[2] + c_xy_p[3]))
+            if (n_rule)
             {
                 for (int i = 0; i < c_top; ++i)
                 {
@@ -1781,6 +1790,7 @@ namespace Geo_Meshing
 				}
 			}
 
+			bool n_rule = (c_xy_n[0] + c_xy_n[1] + c_xy_n[2] + c_xy_n[3]) <= (c_xy_p[0] + c_xy_p[1] + c_xy_p[2] + c_xy_p[3]);
 			for (int i = 0; i < 16; ++i)
 			{
 				c_xy_n[i] = 100000000000;
@@ -1791,7 +1801,7 @@ namespace Geo_Meshing
 			bool hole = false;
 			int tll = 0;
 
-			if ((c_xy_n[0] + c_xy_n[1] + c_xy_n[2] + c_xy_n[3]) <= (c_xy_p[0] + c_xy_p[1] + c_xy_p[2] + c_xy_p[3]))
+			if (n_rule)
 			{
 				// Rings run in order because ring 1 compares each candidate with the sounding ring
 				// 0 chose in the same octant.
@@ -2471,6 +2481,8 @@ namespace Geo_Meshing
 				if (Math.Pow(Math.Pow(x - lst_top[i].cox, 2) + Math.Pow(y - lst_top[i].coy, 2) + Math.Pow(z - lst_top[i].coz, 2), 0.5) < 0.1)
 				{
 					final_stp = lst_top[i].stp;
+					r_stp = 1;
+					cp__ = lst_top[i].cptid;
 					break;
 				}
 				else

@@ -121,12 +121,12 @@ namespace Geo_Meshing
         }
 
         /// <summary>
-        /// Any edit, even one that leaves the box empty, enables Generate; the value is only parsed
-        /// when Generate is clicked.
+        /// Generate is enabled while the box holds a number; Generate parses it again.
         /// </summary>
         private void Cu_In_txb_TextChanged_1(object sender, EventArgs e)
         {
-            Ge_bu.Enabled = true;
+            double inc;
+            Ge_bu.Enabled = double.TryParse(Cu_In_txb.Text, out inc);
         }
 
         //----------------GENERAR
@@ -144,14 +144,14 @@ namespace Geo_Meshing
             Coor_tr[] li_pu_mo_bot = new Coor_tr[5000000];
             Coor_tr[] li_pu_mo_top = new Coor_tr[5000000];
             Coor_tr[] li_pu_ori_top = new Coor_tr[5000000];
-            // One row per curve point; row 0 is the base, so at most 4,999 level rows can be
-            // added.
+            // One row per curve point; row 0 is the base. It is made larger below when the levels
+            // outnumber its rows.
             Li_Vol[] li_vol = new Li_Vol[5000];
 
             continuar = true;
 
-            // Parsed with the current culture's decimal separator; non-numeric text throws
-            // FormatException.
+            // Parsed with the current culture's decimal separator, as the text handler that enabled
+            // Generate parsed it.
             bn = Convert.ToDouble(Cu_In_txb.Text);
 
             // Tolerance taken from the entered increment, before it is recalculated below; an
@@ -324,6 +324,7 @@ namespace Geo_Meshing
                         // 112.5 and an increment of 2 give c2 = round(6.25) = 6 and bn = 2.08.
                         c2 = 0;
                     }
+                    if (c2 >= li_vol.Length) { li_vol = new Li_Vol[c2 + 1]; }
 
                     //agregar el primer valor a la curva, el cual es el fondo de mallado y sera el mínimo
                     li_vol[cv] = new Li_Vol();
@@ -520,7 +521,7 @@ namespace Geo_Meshing
                         }
                     }
                     //grabar la curva en un archivo
-                    using (StreamWriter outputFile = File.CreateText(Path.GetDirectoryName(top_me) + "\\" + "SCC_" + Path.GetFileNameWithoutExtension(top_me) + ".txt"))
+                    using (StreamWriter outputFile = File.CreateText(Path.GetDirectoryName(top_me) + "\\" + "SCC_" + Path.GetFileName(top_me) + ".txt"))
                     {
                         // The file is "SCC_" plus the top mesh name, with ".txt", in the top
                         // mesh's folder, and it replaces any file there. Each curve point is

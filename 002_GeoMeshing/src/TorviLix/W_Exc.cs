@@ -315,7 +315,7 @@ namespace Geo_Meshing
                 // entry per line, so the first two entries are the two points and any further
                 // lines are ignored.
                 string[] lines = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(endline, StringSplitOptions.RemoveEmptyEntries);
-                if (lines.Length >= 2)
+                if (lines.Length >= 2 && lines[0].Split(endline2).Length >= 3 && lines[1].Split(endline2).Length >= 3)
                 {
                     // Columns are split on tab or space without dropping empty entries, so each
                     // column must be separated by exactly one tab or one space.

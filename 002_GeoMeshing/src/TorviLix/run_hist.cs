@@ -164,8 +164,8 @@ namespace Geo_Meshing
                     Handle_main.run_proc(sender, e, getpos);
 
                 }
-                // Rendering, paused at the start of the handler, resumes only after every step has
-                // run.
+                // Rendering, paused at the start of the handler, resumes after every step has run,
+                // or before the message when the path is not found.
                 Handle_main.on_render();
                 Handle_main.Topo_Load("3D", "nn.gmms");
 
@@ -173,6 +173,7 @@ namespace Geo_Meshing
 
             else
             {
+                Handle_main.on_render();
                 System.Windows.Forms.MessageBox.Show("Path Not Found", "Error");
             }
 
