@@ -86,21 +86,21 @@ namespace Geo_Meshing
         {
             // Fields are split on single spaces; tokens 0 and 1 are not read and tokens 2 to 12
             // fill the boxes.
-            x1_txb.Text = info.ToString().Split(' ')[2];
-            y1_txb.Text = info.ToString().Split(' ')[3];
-            z1_txb.Text = info.ToString().Split(' ')[4];
-            x2_txb.Text = info.ToString().Split(' ')[5];
-            y2_txb.Text = info.ToString().Split(' ')[6];
+            x1_txb.Text = info.Split(' ')[2];
+            y1_txb.Text = info.Split(' ')[3];
+            z1_txb.Text = info.Split(' ')[4];
+            x2_txb.Text = info.Split(' ')[5];
+            y2_txb.Text = info.Split(' ')[6];
             // Z2 takes token 4, the same value as Z1, which matches the handlers that keep both Z
             // boxes equal.
-            z2_txb.Text = info.ToString().Split(' ')[4];
-            ang1_txb.Text = info.ToString().Split(' ')[7];
-            slp1_txb.Text = info.ToString().Split(' ')[8];
-            exc_ext_txb.Text = info.ToString().Split(' ')[9];
-            ang2_txb.Text = info.ToString().Split(' ')[10];
-            slp2_txb.Text = info.ToString().Split(' ')[11];
+            z2_txb.Text = info.Split(' ')[4];
+            ang1_txb.Text = info.Split(' ')[7];
+            slp1_txb.Text = info.Split(' ')[8];
+            exc_ext_txb.Text = info.Split(' ')[9];
+            ang2_txb.Text = info.Split(' ')[10];
+            slp2_txb.Text = info.Split(' ')[11];
             // Only the exact lowercase text "true" checks the snap box; anything else clears it.
-            if(info.ToString().Split(' ')[12] == "true")
+            if(info.Split(' ')[12] == "true")
             {
                 snap_chb.Checked = true;
             }else
