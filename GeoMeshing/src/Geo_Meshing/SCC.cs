@@ -133,7 +133,7 @@ namespace Geo_Meshing
         private void Ge_bu_Click(object sender, EventArgs e)
         {
             //-------------------------Abrir archivo y guardar variables
-            double b, c, d, f, g, m, n, x, y, z, p0, be, bf, bg, bh, bi, bj, bk, bl, bm, bn, bo, bp, nivel;
+            double t0x, t0y, t0z, b0x, b0y, b0z, t1x, t1y, t1z, b1x, b1y, b1z, t3x, t3y, t3z, b3x, b3y, b3z, bl, bm, bn, bo, bp, nivel;
             int c1, c2, c01;
             int cv = 0;
             bool continuar = true;
@@ -185,33 +185,33 @@ namespace Geo_Meshing
                     // three lines, one triangle, from both files.
                     for (int i2 = 0; i2 < li_dat_top.Length; i2++)
                     {
-                        b = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
-                        c = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
-                        d = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
+                        t0x = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
+                        t0y = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
+                        t0z = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
 
-                        f = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
-                        g = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
-                        m = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
-
-                        i2 = i2 + 1;
-
-                        n = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
-                        x = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
-                        y = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
-
-                        z = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
-                        p0 = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
-                        be = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
+                        b0x = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
+                        b0y = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
+                        b0z = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
 
                         i2 = i2 + 1;
 
-                        bf = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
-                        bg = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
-                        bh = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
+                        t1x = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
+                        t1y = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
+                        t1z = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
 
-                        bi = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
-                        bj = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
-                        bk = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
+                        b1x = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
+                        b1y = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
+                        b1z = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
+
+                        i2 = i2 + 1;
+
+                        t3x = Convert.ToDouble(li_dat_top[i2].Split(' ')[0]);
+                        t3y = Convert.ToDouble(li_dat_top[i2].Split(' ')[1]);
+                        t3z = Convert.ToDouble(li_dat_top[i2].Split(' ')[2]);
+
+                        b3x = Convert.ToDouble(li_dat_bot[i2].Split(' ')[0]);
+                        b3y = Convert.ToDouble(li_dat_bot[i2].Split(' ')[1]);
+                        b3z = Convert.ToDouble(li_dat_bot[i2].Split(' ')[2]);
 
                         //revisar si hay diferencias mínimas pequeñas y ignorar
                         bool esc = false;
@@ -219,28 +219,28 @@ namespace Geo_Meshing
                         // dropping the top to the bottom. The triangle is kept only if at least
                         // one gap exceeds h_max. Example: gaps 0.3, 1.2 and 0.5 with h_max 0.667
                         // keep the triangle, with gaps 0, 1.2 and 0.
-                        if (d - m > h_max)
+                        if (t0z - b0z > h_max)
                         { esc = true; }
                         else
                         {
-                            d = m;
+                            t0z = b0z;
                         }
 
-                        if (y - be > h_max)
+                        if (t1z - b1z > h_max)
                         { esc = true; }
                         else
                         {
-                            y = be;
+                            t1z = b1z;
                         }
 
-                        if (bh - bk > h_max)
+                        if (t3z - b3z > h_max)
                         { esc = true; }
                         else
                         {
-                            bh = bk;
+                            t3z = b3z;
                         }
 
-                        if (d - m == 0 && y - be == 0 && bh - bk == 0)
+                        if (t0z - b0z == 0 && t1z - b1z == 0 && t3z - b3z == 0)
                         { esc = false; }
 
                         // bp tracks the lowest bottom and bo the highest top elevation over kept
@@ -249,55 +249,55 @@ namespace Geo_Meshing
                         if (esc)
                         {
                             //elevación mínima
-                            if ((m) < bp)
-                            { bp = m; }
-                            if ((be) < bp)
-                            { bp = be; }
-                            if ((bk) < bp)
-                            { bp = bk; }
+                            if ((b0z) < bp)
+                            { bp = b0z; }
+                            if ((b1z) < bp)
+                            { bp = b1z; }
+                            if ((b3z) < bp)
+                            { bp = b3z; }
 
                             //elevación máxima
-                            if ((d) > bo)
-                            { bo = d; }
-                            if ((y) > bo)
-                            { bo = y; }
-                            if ((bh) > bo)
-                            { bo = bh; }
+                            if ((t0z) > bo)
+                            { bo = t0z; }
+                            if ((t1z) > bo)
+                            { bo = t1z; }
+                            if ((t3z) > bo)
+                            { bo = t3z; }
 
                             li_pu_mo_bot[c1] = new Coor_tr();
-                            li_pu_mo_bot[c1].p0cox = f;
-                            li_pu_mo_bot[c1].p0coy = g;
-                            li_pu_mo_bot[c1].p0coz = m;
-                            li_pu_mo_bot[c1].p1cox = z;
-                            li_pu_mo_bot[c1].p1coy = p0;
-                            li_pu_mo_bot[c1].p1coz = be;
-                            li_pu_mo_bot[c1].p3cox = bi;
-                            li_pu_mo_bot[c1].p3coy = bj;
-                            li_pu_mo_bot[c1].p3coz = bk;
+                            li_pu_mo_bot[c1].p0cox = b0x;
+                            li_pu_mo_bot[c1].p0coy = b0y;
+                            li_pu_mo_bot[c1].p0coz = b0z;
+                            li_pu_mo_bot[c1].p1cox = b1x;
+                            li_pu_mo_bot[c1].p1coy = b1y;
+                            li_pu_mo_bot[c1].p1coz = b1z;
+                            li_pu_mo_bot[c1].p3cox = b3x;
+                            li_pu_mo_bot[c1].p3coy = b3y;
+                            li_pu_mo_bot[c1].p3coz = b3z;
 
                             li_pu_ori_top[c1] = new Coor_tr();
-                            li_pu_ori_top[c1].p0cox = b;
-                            li_pu_ori_top[c1].p0coy = c;
-                            li_pu_ori_top[c1].p0coz = d;
-                            li_pu_ori_top[c1].p1cox = n;
-                            li_pu_ori_top[c1].p1coy = x;
-                            li_pu_ori_top[c1].p1coz = y;
-                            li_pu_ori_top[c1].p3cox = bf;
-                            li_pu_ori_top[c1].p3coy = bg;
-                            li_pu_ori_top[c1].p3coz = bh;
+                            li_pu_ori_top[c1].p0cox = t0x;
+                            li_pu_ori_top[c1].p0coy = t0y;
+                            li_pu_ori_top[c1].p0coz = t0z;
+                            li_pu_ori_top[c1].p1cox = t1x;
+                            li_pu_ori_top[c1].p1coy = t1y;
+                            li_pu_ori_top[c1].p1coz = t1z;
+                            li_pu_ori_top[c1].p3cox = t3x;
+                            li_pu_ori_top[c1].p3coy = t3y;
+                            li_pu_ori_top[c1].p3coz = t3z;
 
                             // li_pu_mo_top starts as a copy of the top but is overwritten at each
                             // level below; li_pu_ori_top keeps the top as read, for capping.
                             li_pu_mo_top[c1] = new Coor_tr();
-                            li_pu_mo_top[c1].p0cox = b;
-                            li_pu_mo_top[c1].p0coy = c;
-                            li_pu_mo_top[c1].p0coz = d;
-                            li_pu_mo_top[c1].p1cox = n;
-                            li_pu_mo_top[c1].p1coy = x;
-                            li_pu_mo_top[c1].p1coz = y;
-                            li_pu_mo_top[c1].p3cox = bf;
-                            li_pu_mo_top[c1].p3coy = bg;
-                            li_pu_mo_top[c1].p3coz = bh;
+                            li_pu_mo_top[c1].p0cox = t0x;
+                            li_pu_mo_top[c1].p0coy = t0y;
+                            li_pu_mo_top[c1].p0coz = t0z;
+                            li_pu_mo_top[c1].p1cox = t1x;
+                            li_pu_mo_top[c1].p1coy = t1y;
+                            li_pu_mo_top[c1].p1coz = t1z;
+                            li_pu_mo_top[c1].p3cox = t3x;
+                            li_pu_mo_top[c1].p3coy = t3y;
+                            li_pu_mo_top[c1].p3coz = t3z;
 
                             c1 = c1 + 1;
 
@@ -437,72 +437,72 @@ namespace Geo_Meshing
                         for (int i4 = 0; i4 < c1; i4++)
                         {
 
-                            f = li_pu_mo_bot[i4].p0cox;
-                            g = li_pu_mo_bot[i4].p0coy;
-                            m = li_pu_mo_bot[i4].p0coz;
+                            b0x = li_pu_mo_bot[i4].p0cox;
+                            b0y = li_pu_mo_bot[i4].p0coy;
+                            b0z = li_pu_mo_bot[i4].p0coz;
 
-                            z = li_pu_mo_bot[i4].p1cox;
-                            p0 = li_pu_mo_bot[i4].p1coy;
-                            be = li_pu_mo_bot[i4].p1coz;
+                            b1x = li_pu_mo_bot[i4].p1cox;
+                            b1y = li_pu_mo_bot[i4].p1coy;
+                            b1z = li_pu_mo_bot[i4].p1coz;
 
-                            bi = li_pu_mo_bot[i4].p3cox;
-                            bj = li_pu_mo_bot[i4].p3coy;
-                            bk = li_pu_mo_bot[i4].p3coz;
+                            b3x = li_pu_mo_bot[i4].p3cox;
+                            b3y = li_pu_mo_bot[i4].p3coy;
+                            b3z = li_pu_mo_bot[i4].p3coz;
 
-                            b = li_pu_mo_top[i4].p0cox;
-                            c = li_pu_mo_top[i4].p0coy;
-                            d = li_pu_mo_top[i4].p0coz;
+                            t0x = li_pu_mo_top[i4].p0cox;
+                            t0y = li_pu_mo_top[i4].p0coy;
+                            t0z = li_pu_mo_top[i4].p0coz;
 
-                            n = li_pu_mo_top[i4].p1cox;
-                            x = li_pu_mo_top[i4].p1coy;
-                            y = li_pu_mo_top[i4].p1coz;
+                            t1x = li_pu_mo_top[i4].p1cox;
+                            t1y = li_pu_mo_top[i4].p1coy;
+                            t1z = li_pu_mo_top[i4].p1coz;
 
-                            bf = li_pu_mo_top[i4].p3cox;
-                            bg = li_pu_mo_top[i4].p3coy;
-                            bh = li_pu_mo_top[i4].p3coz;
+                            t3x = li_pu_mo_top[i4].p3cox;
+                            t3y = li_pu_mo_top[i4].p3coy;
+                            t3z = li_pu_mo_top[i4].p3coz;
 
                             bool esc = false;
                             // Negative gaps are clamped to zero thickness; a triangle with no
                             // positive gap adds nothing.
-                            if (d - m > 0)
+                            if (t0z - b0z > 0)
                             { esc = true; }
                             else
                             {
-                                d = m;
+                                t0z = b0z;
                             }
 
-                            if (y - be > 0)
+                            if (t1z - b1z > 0)
                             { esc = true; }
                             else
                             {
-                                y = be;
+                                t1z = b1z;
                             }
 
-                            if (bh - bk > 0)
+                            if (t3z - b3z > 0)
                             { esc = true; }
                             else
                             {
-                                bh = bk;
+                                t3z = b3z;
                             }
 
-                            if (d - m == 0 && y - be == 0 && bh - bk == 0)
+                            if (t0z - b0z == 0 && t1z - b1z == 0 && t3z - b3z == 0)
                             { esc = false; }
 
                             if (esc)
                             {
                                 // Each prism's volume is taken as plan area times mean vertex
                                 // thickness.
-                                bm = ((d - m) + (y - be) + (bh - bk)) / 3;
+                                bm = ((t0z - b0z) + (t1z - b1z) + (t3z - b3z)) / 3;
 
                                 // Plan area of the lower triangle by the shoelace formula on x and
                                 // y only. Example: corners (0,0), (10,0) and (0,10) give
                                 // |0·(0−10)+10·(10−0)+0·(0−0)|/2 = 50, and thicknesses 1.5, 1.5
                                 // and 0 then add 50·1 = 50.
-                                bl = Math.Abs(f * (p0 - bj) + z * (bj - g) + bi * (g - p0)) / 2;
+                                bl = Math.Abs(b0x * (b1y - b3y) + b1x * (b3y - b0y) + b3x * (b0y - b1y)) / 2;
 
                                 li_vol[cv].vol = li_vol[cv].vol + (bm * bl);
 
-                                li_vol[cv].ele = li_vol[cv].ele + ((d + y + bh) / 3);
+                                li_vol[cv].ele = li_vol[cv].ele + ((t0z + t1z + t3z) / 3);
                                 c01 = c01 + 1;
                             }
                         }
