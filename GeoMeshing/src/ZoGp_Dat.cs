@@ -1,8 +1,6 @@
 /*
  * Public mutable fields only, and every value stays zero until a caller assigns it.
  */
-using System.Windows.Media.Media3D;
-using static Geo_Meshing.Program;
 
 public class ZoGp_Dat
 {

@@ -1,7 +1,6 @@
 /*
  * Public mutable fields only: the doubles default to zero, while grp stays null until assigned.
  */
-using static Geo_Meshing.Program;
 
 public class ZoGp_F3D
 {
