@@ -375,7 +375,7 @@ namespace Geo_Meshing
                     {
                         // The group name is kept as text and is later matched exactly, case
                         // included, against the first field of each widget.txt line.
-                        lst_zg[con_zg].grp = Convert.ToString(zdt[i].Split(' ')[8]);
+                        lst_zg[con_zg].grp = zdt[i].Split(' ')[8];
                     }
 					con_zg = con_zg + 1;
 				}
@@ -409,7 +409,7 @@ namespace Geo_Meshing
 						{
 							double cox, coy, coz, AA, BB, CC, DD, Mtc_loc;
 
-							ZoGp_F3D tst = new ZoGp_F3D();
+							ZoGp_F3D tst;
 							cox = lst_db[ii].cox;
 							coy = lst_db[ii].coy;
 							coz = lst_db[ii].coz;
@@ -2065,7 +2065,7 @@ namespace Geo_Meshing
 							}
 						}
 					}
-					if (hole == true)
+					if (hole)
 					{
 						break;
 					}
@@ -2329,7 +2329,7 @@ namespace Geo_Meshing
 								}
 							}
 						}
-						if (hole == true)
+						if (hole)
 						{
 							break;
 						}
@@ -2469,8 +2469,8 @@ namespace Geo_Meshing
 		public void interpolate_by_one_FD(double x, double y, double z, int zgid, ref ZoGp_Dat[] lst_top, ref int c_top, ref double max_v, ref double min_v, ref string[] out_file, ref int zz, ref int powr)
 		{
 			double r_dis, r_stp, final_stp;
-			double laut, tstcp;
-			int cp__; ;
+			double laut;
+			int cp__;
 			final_stp = 0;
 			r_stp = 0;
 			laut = 100000000000;
