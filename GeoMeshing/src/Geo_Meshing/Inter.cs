@@ -215,11 +215,11 @@ namespace Geo_Meshing
 			string[] zdt = File.ReadAllLines(zo_gp_dat);
 			string[] bdt = File.ReadAllLines(database);
 
-			// sta_d marks stress mode, set by a six-column database. flag1 collects every
+			// sta_d marks stress mode, set by a six-column database. inp_ok collects every
 			// validation failure, so all messages show before the run is refused. widget marks a
 			// nine-column zone file that carries a group column.
 			bool sta_d = false;
-			bool flag1 = true;
+			bool inp_ok = true;
             bool widget = false;
 
 			// Only the first line of each file is inspected, split on single spaces, so a double
@@ -228,14 +228,14 @@ namespace Geo_Meshing
 			if (zdt[0].Split(' ').Length != 4 && zdt[0].Split(' ').Length != 8 && zdt[0].Split(' ').Length != 9)
 			{
 				System.Windows.Forms.MessageBox.Show("First file does NOT has the required number of parameters", "ERROR");
-				flag1 = false;
+				inp_ok = false;
 			}
 			// A database has four fields (x y z and a ready state value) or six (x y z followed by
 			// qt, fs and u2, from which the value is derived).
 			if (bdt[0].Split(' ').Length != 4 && bdt[0].Split(' ').Length != 6)
 			{
 				System.Windows.Forms.MessageBox.Show("Second file does NOT has the required number of parameters", "ERROR");
-				flag1 = false;
+				inp_ok = false;
 			}
 
 			// A ready-value database must pair with a four-column zone file, and any other zone
@@ -246,7 +246,7 @@ namespace Geo_Meshing
 				if (zdt[0].Split(' ').Length != 4)
 				{
 					System.Windows.Forms.MessageBox.Show("One of the files does NOT has the required number of parameters", "ERROR");
-					flag1 = false;
+					inp_ok = false;
 				}
 			}
 
@@ -258,7 +258,7 @@ namespace Geo_Meshing
 				if (zdt[0].Split(' ').Length != 8 && zdt[0].Split(' ').Length != 9)
 				{
 					System.Windows.Forms.MessageBox.Show("One of the files does NOT has the required number of parameters", "ERROR");
-					flag1 = false;
+					inp_ok = false;
 					// On a width mismatch the slope box is enabled again and refilled with 1.22,
 					// undoing what a nine-column run does to it below.
 					crit_slp_tbx.Enabled = true;
@@ -275,7 +275,7 @@ namespace Geo_Meshing
                     crit_slp_tbx.Text = "";
                     if (!System.IO.File.Exists(widget_file))
                     {
-                        flag1 = false;
+                        inp_ok = false;
                     }
                 }
                 // Eight columns after a nine-column run: the slope box is enabled and refilled.
@@ -286,7 +286,7 @@ namespace Geo_Meshing
                 }
 			}
 
-			if (flag1)
+			if (inp_ok)
 			{
 				// Each array has a fixed capacity of ten million entries. con_db and con_zg count
 				// the filled slots, and input with more rows than that overflows them.
@@ -612,8 +612,8 @@ namespace Geo_Meshing
 					cptid[bigncpt, 1] = con_db;
 					bigncpt = bigncpt + 1;
 
-					string mystr;
-					int vincstr;
+					string sum_li;
+					int li_len;
 					// The index file gets two lines per sounding: a heading with its 1-based
 					// number, then a summary. The summary is padded with spaces so its fields
 					// start at columns 21, 39, 57 and 82 when the earlier text is shorter; longer
@@ -624,37 +624,37 @@ namespace Geo_Meshing
 						{
 							sw.WriteLine("CTPU # " + (struv_i + 1).ToString());
 
-							mystr = "Data Points:  " + (cptid[struv_i, 1] - cptid[struv_i, 0]).ToString();
-							vincstr = mystr.Length;
-							for (int plk = 0; plk < (21 - vincstr); plk++)
+							sum_li = "Data Points:  " + (cptid[struv_i, 1] - cptid[struv_i, 0]).ToString();
+							li_len = sum_li.Length;
+							for (int plk = 0; plk < (21 - li_len); plk++)
 							{
-								mystr = mystr + " ";
+								sum_li = sum_li + " ";
 							}
 
-							mystr = mystr + "East:  " + cptid[struv_i, 4].ToString();
-							vincstr = mystr.Length;
-							for (int plk = 0; plk < (39 - vincstr); plk++)
+							sum_li = sum_li + "East:  " + cptid[struv_i, 4].ToString();
+							li_len = sum_li.Length;
+							for (int plk = 0; plk < (39 - li_len); plk++)
 							{
-								mystr = mystr + " ";
+								sum_li = sum_li + " ";
 							}
 
-							mystr = mystr + "North:  " + cptid[struv_i, 5].ToString();
-							vincstr = mystr.Length;
-							for (int plk = 0; plk < (57 - vincstr); plk++)
+							sum_li = sum_li + "North:  " + cptid[struv_i, 5].ToString();
+							li_len = sum_li.Length;
+							for (int plk = 0; plk < (57 - li_len); plk++)
 							{
-								mystr = mystr + " ";
+								sum_li = sum_li + " ";
 							}
 
-							mystr = mystr + "Min Elevation:  " + cptid[struv_i, 2].ToString();
-							vincstr = mystr.Length;
-							for (int plk = 0; plk < (82 - vincstr); plk++)
+							sum_li = sum_li + "Min Elevation:  " + cptid[struv_i, 2].ToString();
+							li_len = sum_li.Length;
+							for (int plk = 0; plk < (82 - li_len); plk++)
 							{
-								mystr = mystr + " ";
+								sum_li = sum_li + " ";
 							}
 
-							mystr = mystr + "Max Elevation:  " + cptid[struv_i, 3].ToString();
+							sum_li = sum_li + "Max Elevation:  " + cptid[struv_i, 3].ToString();
 
-							sw.WriteLine(mystr);
+							sw.WriteLine(sum_li);
 						}
 					}
 
@@ -945,7 +945,7 @@ namespace Geo_Meshing
 		/// </summary>
 		private void power_TextChanged(object sender, System.EventArgs e)
 		{
-			bool flag1 = true;
+			bool is_int = true;
 			try
 			{
 				int pw = Convert.ToInt32(power.Text);
@@ -953,11 +953,11 @@ namespace Geo_Meshing
 			catch
 			{
 				power.Text = "";
-				flag1 = false;
+				is_int = false;
 			}
 			finally
 			{
-				if (flag1)
+				if (is_int)
 				{
 					if (Convert.ToInt32(power.Text) < 1)
 					{
@@ -2342,7 +2342,7 @@ namespace Geo_Meshing
 
 			int tsts_1 = 0;
 			int tsts_2 = 0;
-			int num__ = 0;
+			int near_slot = 0;
 			// A zero distance in ring tll means a coincident point. Its value is written directly,
 			// clamped to min_v..max_v, with a sounding number appended in statistics mode.
 			if (c_xy_n[tll * 8] == 0 || c_xy_n[1 + tll * 8] == 0 || c_xy_n[2 + tll * 8] == 0 || c_xy_n[3 + tll * 8] == 0 || c_xy_n[4 + tll * 8] == 0 || c_xy_n[5 + tll * 8] == 0 || c_xy_n[6 + tll * 8] == 0 || c_xy_n[7 + tll * 8] == 0)
@@ -2385,7 +2385,7 @@ namespace Geo_Meshing
 			}
 			else
 			{
-				double maxtmp1 = 100000000000;
+				double min_dis = 100000000000;
 				
 				r_dis = 0;
 				
@@ -2397,26 +2397,26 @@ namespace Geo_Meshing
 				{
 					final_stp = final_stp + xy_stp[i] / Math.Pow(c_xy_n[i], 2);
 					r_stp = r_stp + (1 / Math.Pow(c_xy_n[i], 2));
-					if (c_xy_n[i] < maxtmp1)
+					if (c_xy_n[i] < min_dis)
 					{
-						maxtmp1 = c_xy_n[i];
+						min_dis = c_xy_n[i];
 						tsts_1 = tst_sta[i];
-						num__ = i;
+						near_slot = i;
 					}
 				}
 				final_stp = final_stp / r_stp;
 				// Masking the nearest slot with 1e10 lets the second scan find the next nearest,
 				// whose sounding becomes tsts_2. When only one slot is filled, the masked slot is
 				// still below the 1e11 of the empty ones, so tsts_2 repeats tsts_1.
-				c_xy_n[num__] = 10000000000;
+				c_xy_n[near_slot] = 10000000000;
 
-				maxtmp1 = 100000000000;
+				min_dis = 100000000000;
 
 				for (int i = 0; i < powr * 8; i++)
 				{
-					if (c_xy_n[i] < maxtmp1)
+					if (c_xy_n[i] < min_dis)
 					{
-						maxtmp1 = c_xy_n[i];
+						min_dis = c_xy_n[i];
 						tsts_2 = tst_sta[i];
 					}
 				}
@@ -2469,12 +2469,12 @@ namespace Geo_Meshing
 		public void interpolate_by_one_FD(double x, double y, double z, int zgid, ref ZoGp_Dat[] lst_top, ref int c_top, ref double max_v, ref double min_v, ref string[] out_file, ref int zz, ref int powr)
 		{
 			double r_dis, r_stp, final_stp;
-			double laut;
-			int cp__;
+			double min_dis;
+			int near_cpt;
 			final_stp = 0;
 			r_stp = 0;
-			laut = 100000000000;
-			cp__ = 0;
+			min_dis = 100000000000;
+			near_cpt = 0;
 
 			for (int i = 0; i < c_top; ++i)
 			{
@@ -2482,20 +2482,20 @@ namespace Geo_Meshing
 				{
 					final_stp = lst_top[i].stp;
 					r_stp = 1;
-					cp__ = lst_top[i].cptid;
+					near_cpt = lst_top[i].cptid;
 					break;
 				}
 				else
 				{
 					r_dis = Math.Pow(Math.Pow(x - lst_top[i].cox, 2) + Math.Pow(y - lst_top[i].coy, 2) + Math.Pow(z - lst_top[i].coz, 2), 0.5);
-					// cp__ follows the nearest point's sounding only in statistics mode; otherwise
+					// near_cpt follows the nearest point's sounding only in statistics mode; otherwise
 					// it stays 0.
 					if (sta_chb.Checked)
 					{
-						if (r_dis < laut)
+						if (r_dis < min_dis)
 						{
-							laut = r_dis;
-							cp__ = lst_top[i].cptid;
+							min_dis = r_dis;
+							near_cpt = lst_top[i].cptid;
 						}
 					}
 
@@ -2510,7 +2510,7 @@ namespace Geo_Meshing
 			{
 				if (sta_chb.Checked)
 				{
-					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", min_v) + " " + cp__.ToString();
+					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", min_v) + " " + near_cpt.ToString();
 				}
 				else
 				{
@@ -2521,7 +2521,7 @@ namespace Geo_Meshing
 			{
 				if (sta_chb.Checked)
 				{
-					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", max_v) + " " + cp__.ToString();
+					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", max_v) + " " + near_cpt.ToString();
 
 				}
 				else
@@ -2533,7 +2533,7 @@ namespace Geo_Meshing
 			{
 				if (sta_chb.Checked)
 				{
-					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", final_stp) + " " + cp__.ToString();
+					out_file[zz] = zgid.ToString() + " " + string.Format("{0:F3}", final_stp) + " " + near_cpt.ToString();
 				}
 				else
 				{
