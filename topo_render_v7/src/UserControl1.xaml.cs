@@ -131,7 +131,7 @@ namespace topo_render_v7
             double z, z2, z3;
             // Palette index for the current surface; it starts at 1 and wraps after
             // LegendColorCount, which matches PopulateLegend.
-            int z1 = 1;
+            int col = 1;
             // The extremes start at opposite sentinels so the first point replaces them; input
             // coordinates are expected to lie within ±1e10.
             maxx = -10000000000;
@@ -288,7 +288,7 @@ namespace topo_render_v7
                 num_tr++;
                 cont_bo++;
 
-                Material mat = new DiffuseMaterial(new SolidColorBrush(GetSurfaceColor(z1)));
+                Material mat = new DiffuseMaterial(new SolidColorBrush(GetSurfaceColor(col)));
 
                 // create a geometry model for the surface
                 var triangleModel = new GeometryModel3D(triangleMesh, mat);
@@ -296,13 +296,13 @@ namespace topo_render_v7
 
                 topo.Children.Add(triangleModel);
 
-                z1++;
+                col++;
 
                 // Wrap after the last palette entry; ten surfaces use colours 1 to 9 and then 1
                 // again.
-                if (z1 > LegendColorCount)
+                if (col > LegendColorCount)
                 {
-                    z1 = 1;
+                    col = 1;
                 }
             }
             // The whole group sits in one visual, so later additions to topo, such as markers,
@@ -388,7 +388,7 @@ namespace topo_render_v7
                     surfaceName = "Surface " + (surfaceIndex + 1);
                 }
 
-                // Same colour rule as the z1 counter in load_topo: index 10 gives 10 % 9 + 1 = 2,
+                // Same colour rule as the col counter in load_topo: index 10 gives 10 % 9 + 1 = 2,
                 // the colour the eleventh surface receives there.
                 AddLegendItem(surfaceName, GetSurfaceColor(surfaceIndex % LegendColorCount + 1));
             }
