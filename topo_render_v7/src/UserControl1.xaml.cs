@@ -568,25 +568,25 @@ namespace topo_render_v7
             Vector3D normal = CalculateNormal(p0, p1, p2);
             mesh.Normals.Add(normal);
 
-            byte able = 0;
-            byte valu = 0;
-            byte palu = 0;
+            byte red = 0;
+            byte green = 0;
+            byte blue = 0;
 
             if (col == 2)
             {
-                able = 0;
-                valu = 68;
-                palu = 255;
+                red = 0;
+                green = 68;
+                blue = 255;
             }
 
             if (col == 3)
             {
-                able = 255;
-                valu = 0;
-                palu = 0;
+                red = 255;
+                green = 0;
+                blue = 0;
             }
 
-            Material triMat = new DiffuseMaterial(new SolidColorBrush(Color.FromRgb(able, valu, palu)));
+            Material triMat = new DiffuseMaterial(new SolidColorBrush(Color.FromRgb(red, green, blue)));
  
             var model = new GeometryModel3D(mesh, triMat);
 
@@ -782,13 +782,13 @@ namespace topo_render_v7
                     double pby = poiny + tbase / 3;
                     double pcx = poinx + (Math.Max((maxx - minx), (maxy - miny)) / 200);
                     double pcy = poiny - tbase / 6;
-                    double poi1 = poinz + 1.5;
+                    double pz = poinz + 1.5;
 
                     // The order left, right, apex is counterclockwise seen from above, so the
                     // marker's front face points up.
-                    Point3D p0  = new Point3D(pax, pay, poi1);
-                    Point3D p11 = new Point3D(pcx, pcy, poi1);
-                    Point3D p2  = new Point3D(pbx, pby, poi1);
+                    Point3D p0  = new Point3D(pax, pay, pz);
+                    Point3D p11 = new Point3D(pcx, pcy, pz);
+                    Point3D p2  = new Point3D(pbx, pby, pz);
                     
                     // Equal counters mean no marker exists yet, so the first marker is red and
                     // later ones are blue.
