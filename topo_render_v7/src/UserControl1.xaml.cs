@@ -325,7 +325,6 @@ namespace topo_render_v7
             // and looks straight down before its transform applies; a 900 by 600 box puts it at
             // 900.
             PerspectiveCamera Cam3d = new PerspectiveCamera();
-            Cam3d = new PerspectiveCamera();
             // Position the camera above the center
             Cam3d.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
             // Point the camera straight down
@@ -436,10 +435,8 @@ namespace topo_render_v7
         /// </summary>
         private Color GetSurfaceColor(int col)
         {
-            Color cr = new Color();
-
             //240, 248, 255 azulin
-            cr = Color.FromRgb(240, 248, 255);
+            Color cr = Color.FromRgb(240, 248, 255);
 
             if (col == 1)
             {
@@ -907,7 +904,6 @@ namespace topo_render_v7
                 // fields as well, since the drag handler edits whatever objects those fields hold;
                 // pan and zoom are both reset here.
                 PerspectiveCamera Cam3d2 = new PerspectiveCamera();
-                Cam3d2 = new PerspectiveCamera();
                 // Position the camera above the center
                 Cam3d2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                 // Point the camera straight down
@@ -1041,9 +1037,7 @@ namespace topo_render_v7
                 Img2.Stretch = Stretch.Fill;
                 state.Background = Img2;
 
-                Color cr = new Color();
-
-            cr = Color.FromRgb(0,0,0);
+                Color cr = Color.FromRgb(0,0,0);
 
 
                 // The background is black in offset mode and white otherwise.
@@ -1067,9 +1061,7 @@ namespace topo_render_v7
                 state.Background = Img2;
 
 
-                Color cr = new Color();
-
-                cr = Color.FromRgb(255, 255, 255);
+                Color cr = Color.FromRgb(255, 255, 255);
 
 
                 this.Background = new SolidColorBrush(cr);
