@@ -6,11 +6,8 @@
  * overwrites every bli entry along with the checkboxes on the page. The file also holds a
  * disjoint-set structure that uses path compression and union by rank.
  */
-using Geo_Meshing.Properties;
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Linq;
 using System.Windows.Forms;
 
 
