@@ -69,15 +69,15 @@ namespace Geo_Meshing
                     write.WriteLine("G " + g.cid + ", " + g.cox + ", " + g.coy + ", " + g.coz);
                 }
 
-                int c2 = 1;
+                int zid = 1;
                 foreach (conect z in Main.AllMesh[m].lzon)
                 {
                     int[] p = { z.p0, z.p1, z.p2, z.p3, z.p4, z.p5, z.p6, z.p7 };
                     int n = z.nam == "T4" ? 4 : z.nam == "P5" ? 5 : z.nam == "W6" ? 6 : 8;
-                    string aux = "Z " + z.nam + ", " + c2;
+                    string aux = "Z " + z.nam + ", " + zid;
                     for (int k = 0; k < n; k++) { aux += ", " + p[k]; }
                     write.WriteLine(aux);
-                    c2++;
+                    zid++;
                 }
 
                 // A ZGROUP line starts a group; the ids of the lines after it go out 15 a line.
