@@ -1,5 +1,3 @@
-using Geo_Meshing.Properties;
-
 namespace Geo_Meshing
 {
     using System.Windows.Forms.Integration;

@@ -2,11 +2,8 @@
  * Holds the Main form's instance state: license values read at startup, the tool forms that are
  * currently open, and the pixel sizes for dragging and resizing the borderless window.
  */
-using Geo_Meshing.Properties;
-
 namespace Geo_Meshing
 {
-    using System.Windows.Forms.Integration;
     using System.Windows.Forms;
 
     public partial class Main : Form

@@ -2,13 +2,10 @@
  * Asks on exit whether to save the project history. Yes writes it through the main form and then
  * quits; No quits without saving.
  */
-#pragma warning restore 1591
-
 namespace Geo_Meshing
 {
     using System;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public partial class exit_w : Form
