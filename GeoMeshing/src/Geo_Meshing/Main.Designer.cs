@@ -255,8 +255,8 @@ namespace Geo_Meshing
 
 
                         topo_render_v7.MaSur[] sus = mas
-                            .Where(m => { return (m != null); })
-                            .Select(m => { return new topo_render_v7.MaSur { stname = m.stname, msu = m.psu.Select(c => new topo_render_v7.coor { cid = c.cid, cid2 = c.cid2, cid3 = c.cid3, cox = c.cox, coy = c.coy, coz = c.coz }).ToList() }; }).ToArray();
+                            .Where(m => m != null)
+                            .Select(m => new topo_render_v7.MaSur { stname = m.stname, msu = m.psu.Select(c => new topo_render_v7.coor { cid = c.cid, cid2 = c.cid2, cid3 = c.cid3, cox = c.cox, coy = c.coy, coz = c.coz }).ToList() }).ToArray();
 
 
                         wpfAddressCtrl = new topo_render_v7.UserControl1(sus, 1);
@@ -264,7 +264,7 @@ namespace Geo_Meshing
                     else
                     {
                         topo_render_v7.MaSur[] sus = MaSu
-                           .Where(m => (m != null))
+                           .Where(m => m != null)
                            .Select(m => new topo_render_v7.MaSur { stname = m.stname, msu = m.psu.Select(c => new topo_render_v7.coor { cid = c.cid, cid2 = c.cid2, cid3 = c.cid3, cox = c.cox, coy = c.coy, coz = c.coz }).ToList() }).ToArray();
                         wpfAddressCtrl = new topo_render_v7.UserControl1(sus, stages);
                     }
@@ -2305,7 +2305,7 @@ namespace Geo_Meshing
         {
             if (is_hist)
             {
-                Ed_hist eh = new Ed_hist(this, 0, (Math.Min(20,his_ar_co)));
+                Ed_hist eh = new Ed_hist(this, 0, Math.Min(20,his_ar_co));
                 eh.Show();
             }
             else
@@ -2518,7 +2518,7 @@ namespace Geo_Meshing
 
             for (int i = 0; i < aa.Length; i++)
             {
-                if (Convert.ToChar(aa[i]) == ' ')
+                if (aa[i] == ' ')
                 {
                     aa = aa.Substring(0, i) + '©' + aa.Substring(i + 1, aa.Length - i - 1);
                 }
@@ -2532,7 +2532,7 @@ namespace Geo_Meshing
 
             for (int i = 0; i < aa.Length; i++)
             {
-                if (Convert.ToChar(aa[i]) == '©')
+                if (aa[i] == '©')
                 {
                     aa = aa.Substring(0, i) + ' ' + aa.Substring(i + 1, aa.Length - i - 1);
                 }
