@@ -859,18 +859,15 @@ namespace Geo_Meshing
                 Application.Exit();
             }
 
-            string conms;
-
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "Geo Meshing Files (*.gmm, *.gmms)|*.gmm; *.gmms";
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 StreamReader reader = new StreamReader(openFileDialog1.FileName);
-                conms = openFileDialog1.FileName;
                 reader.Close();
 
-                Topo_Load("3D", conms);
+                Topo_Load("3D", openFileDialog1.FileName);
             }
         }
         private void dLinearFillSurfaceToolStripMenuItem_Click(object sender, EventArgs e)
