@@ -1913,10 +1913,10 @@ namespace Geo_Meshing
         {
             ch_box_onoff.Checked = true;
         }
-        public void rest_bt_Click_1(object sender, EventArgs e, string str)
+        public void rest_bt_Click_1(object sender, EventArgs e, string to_end)
         {
             ToEnd = false;
-            if (str == "true")
+            if (to_end == "true")
             {
                 ToEnd = true;
             }
@@ -2344,9 +2344,9 @@ namespace Geo_Meshing
             {
                 if ((lsbo_hist.SelectedIndex - 1) >= 0)
                 {
-                    string var = his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1];
+                    string tmp = his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1];
                     his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1] = his_arr[his_ar_co - lsbo_hist.SelectedIndex];
-                    his_arr[his_ar_co - lsbo_hist.SelectedIndex] = var;
+                    his_arr[his_ar_co - lsbo_hist.SelectedIndex] = tmp;
                     int si = lsbo_hist.SelectedIndex - 1;
 
                     refre_hist();
@@ -2362,9 +2362,9 @@ namespace Geo_Meshing
             {
                 if ((lsbo_hist.SelectedIndex + 1) < his_ar_co)
                 {
-                    string var = his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1];
+                    string tmp = his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1];
                     his_arr[his_ar_co - lsbo_hist.SelectedIndex - 1] = his_arr[his_ar_co - lsbo_hist.SelectedIndex - 2];
-                    his_arr[his_ar_co - lsbo_hist.SelectedIndex - 2] = var;
+                    his_arr[his_ar_co - lsbo_hist.SelectedIndex - 2] = tmp;
                     int si = lsbo_hist.SelectedIndex + 1;
 
                     refre_hist();
