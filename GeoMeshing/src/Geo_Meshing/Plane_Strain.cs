@@ -128,7 +128,7 @@ namespace Geo_Meshing
         public Plane_Strain(Main mhandle, FMT fhandle, _3DM thandle)
         {
             InitializeComponent();
-            this.BackColor = Color.FromArgb((int)177, (int)207, (int)235);
+            this.BackColor = Color.FromArgb(177, 207, 235);
             Handle_main = mhandle;
             Handle_fmt = fhandle;
             Handle_3dm = thandle;
@@ -1081,7 +1081,7 @@ namespace Geo_Meshing
             String cu = st;
             for (int i = 0; i < cu.Length; i++)
             {
-                if (System.Convert.ToChar(cu[i]) == ' ') { cu = cu.Substring(0, i) + "©" + cu.Substring(i + 1, cu.Length - i - 1); ; }
+                if (cu[i] == ' ') { cu = cu.Substring(0, i) + "©" + cu.Substring(i + 1, cu.Length - i - 1); ; }
             }
             return cu;
         }
@@ -1463,10 +1463,10 @@ namespace Geo_Meshing
                     tri[3].cox = licor[auxz[3]].cox; tri[3].coy = licor[auxz[3]].coy; tri[3].coz = licor[auxz[3]].coz;
                     tri[4].cox = licor[auxz[4]].cox; tri[4].coy = licor[auxz[4]].coy; tri[4].coz = licor[auxz[4]].coz;
 
-                    auxz[1] = licor[auxz[1]].cid2-0;
-                    auxz[2] = licor[auxz[2]].cid2-0;
-                    auxz[3] = licor[auxz[3]].cid2-0;
-                    auxz[4] = licor[auxz[4]].cid2-0;
+                    auxz[1] = licor[auxz[1]].cid2;
+                    auxz[2] = licor[auxz[2]].cid2;
+                    auxz[3] = licor[auxz[3]].cid2;
+                    auxz[4] = licor[auxz[4]].cid2;
 
                     if (lisn[c2].Split(deli, System.StringSplitOptions.RemoveEmptyEntries)[1] == "T4")
                     {
@@ -1512,7 +1512,7 @@ namespace Geo_Meshing
                     {
                         auxz[5] = Convert.ToInt32(lisn[c2].Split(' ')[7].Replace(',', ' '));
                         tri[5].cox = licor[auxz[5]].cox; tri[5].coy = licor[auxz[5]].coy; tri[5].coz = licor[auxz[5]].coz;
-                        auxz[5] = licor[auxz[5]].cid2-0;
+                        auxz[5] = licor[auxz[5]].cid2;
 
                         j = 0;
                         for (i = 1; i < 6; i++)
@@ -1564,8 +1564,8 @@ namespace Geo_Meshing
                         auxz[6] = Convert.ToInt32(lisn[c2].Split(' ')[8].Replace(',', ' '));
                         tri[5].cox = licor[auxz[5]].cox; tri[5].coy = licor[auxz[5]].coy; tri[5].coz = licor[auxz[5]].coz;
                         tri[6].cox = licor[auxz[6]].cox; tri[6].coy = licor[auxz[6]].coy; tri[6].coz = licor[auxz[6]].coz;
-                        auxz[5] = licor[auxz[5]].cid2-0;
-                        auxz[6] = licor[auxz[6]].cid2-0;
+                        auxz[5] = licor[auxz[5]].cid2;
+                        auxz[6] = licor[auxz[6]].cid2;
 
                         j = 0;
                         for (i = 1; i < 7; i++)
