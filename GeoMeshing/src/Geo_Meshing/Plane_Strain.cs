@@ -424,12 +424,11 @@ namespace Geo_Meshing
                         // Number of vertical zones over the thick range. Example: temp 12, temp2
                         // 2, meh 2 give floor(10/2) = 5.
                         nx = (int)Math.Floor((temp - temp2) / Main.meh);
-                        ty = 1.0;
                         String vg = "1"; String vg2 = "2";
                         int key2 = 2;
 
                         CaRa csp = new CaRa();
-                        csp.nzo = nx; csp.rat = ty;
+                        csp.nzo = nx; csp.rat = 1.0;
 
                         // Each chunk is meshed on its own with the same vertical settings and
                         // range. After these calls the code reads li_pu_out, lco, lzo and lgr from
@@ -655,8 +654,7 @@ namespace Geo_Meshing
 
                                     for (int i = 0; i < trt.gli.Count; i++)
                                     {
-                                        int pup = trt.gli[i] + co;
-                                        aux += (pup).ToString() + " ";
+                                        aux += (trt.gli[i] + co).ToString() + " ";
                                         zo_c++;
                                         if (zo_c % 15 == 0 && zo_c != 0)
                                         {
@@ -683,7 +681,7 @@ namespace Geo_Meshing
                                 zo_c = 0;
                                 for (int opp = co + 1; opp < c2; opp++)
                                 {
-                                    aux += (opp).ToString() + " ";
+                                    aux += opp.ToString() + " ";
                                     zo_c++;
                                     if (zo_c % 15 == 0 && zo_c != 0)
                                     {
@@ -961,7 +959,7 @@ namespace Geo_Meshing
             {
                 lines = System.IO.File.ReadAllLines(lina);
 
-                string pts_file = Path.GetDirectoryName(lina) + "\\pts_DXF.txt"; cad_txt_file = Path.GetDirectoryName(lina); cad_txt_file = cad_txt_file + "\\pts_DXF.txt";
+                string pts_file = Path.GetDirectoryName(lina) + "\\pts_DXF.txt"; cad_txt_file = pts_file;
 
                 path = Path.GetDirectoryName(cad_txt_file);
                 for (int b = 0; b < lines.Length; b++)
@@ -1607,7 +1605,7 @@ namespace Geo_Meshing
                         foreach (string ioi in trans)
                         {
                             j++;
-                            licon[con] += (ioi) + " ";
+                            licon[con] += ioi + " ";
                             if (j % 15 == 0 && j != 0) { con++; }
                         }
 
