@@ -155,7 +155,7 @@ namespace Geo_Meshing
             int zo_c = 0;
             int gp_off = 0;
 
-            double ttt, tx, ty, tz;
+            double end_x, tx, ty, tz;
             string type3;
 
             bool gp_fo = false;
@@ -224,7 +224,7 @@ namespace Geo_Meshing
                         // points are inserted at the first old point with x at or past that start,
                         // and then only old points beyond the new last x survive. Example: old x
                         // 0,10,20,30 and new x 12,18,25 give 0,10,12,18,25,30.
-                        ttt = 100000000;
+                        end_x = 100000000;
                         how = nu;
                         nu = 0;
                         bool gre = false;
@@ -233,7 +233,7 @@ namespace Geo_Meshing
                         {
                             if (gre)
                             {
-                                if (old_top[0, p] > ttt)
+                                if (old_top[0, p] > end_x)
                                 {
                                 cu_top[0, nu] = old_top[0, p];
                                 cu_top[1, nu] = old_top[1, p];
@@ -249,7 +249,7 @@ namespace Geo_Meshing
                                     for (int opp = 0; opp < Main.lst_pols[ci].to_li; opp++)
                                     {
                                         cu_top[0, nu] = Main.lst_pols[ci].top_li[opp].xco;
-                                        ttt = Main.lst_pols[ci].top_li[opp].xco;
+                                        end_x = Main.lst_pols[ci].top_li[opp].xco;
                                         cu_top[1, nu] = Main.lst_pols[ci].top_li[opp].yco;
                                         nu++;
                                     }
@@ -1189,7 +1189,7 @@ namespace Geo_Meshing
         /// </summary>
         public int load_poly()
         {
-            double x1, xezy, x3, z2, z4, minx, miny, maxx, maxy, xcen, ycen, mined, x, y, nix3, niz3, etx3, etz3, ety3, etx1, etz1, ety1;
+            double x1, x2, x3, z2, z4, minx, miny, maxx, maxy, xcen, ycen, tarea, x, y, nix3, niz3, etx3, etz3, ety3, etx1, etz1, ety1;
             double temp2 = 0.0;
             int zq = 0;
             String[] lina2 = System.IO.File.ReadAllLines(cad_txt_file);
@@ -1349,7 +1349,7 @@ namespace Geo_Meshing
                 xcen /= Main.lst_pols[c].to_li;
                 ycen /= Main.lst_pols[c].to_li;
 
-                mined = 0;
+                tarea = 0;
                 y = 0;
                 x = 0;
 
@@ -1359,27 +1359,27 @@ namespace Geo_Meshing
                 // area 4.5 and centroid (1,1).
                 for (int ci = 0; ci < Main.lst_pols[c].to_li - 1; ci++)
                 {
-                    xezy = Main.lst_pols[c].top_li[ci].xco; z2 = Main.lst_pols[c].top_li[ci].yco;
+                    x2 = Main.lst_pols[c].top_li[ci].xco; z2 = Main.lst_pols[c].top_li[ci].yco;
                     x3 = Main.lst_pols[c].top_li[ci + 1].xco; z4 = Main.lst_pols[c].top_li[ci + 1].yco;
 
                     nix3 = xcen; niz3 = ycen;
-                    etx3 = (xezy + x3) / 2.0;
+                    etx3 = (x2 + x3) / 2.0;
                     
                     etz3 = ((z2 + z4) / 2.0 - niz3) / (etx3 - nix3);
                     ety3 = -etz3 * nix3 + niz3;
                     etx1 = (x3 + xcen) / 2.0;
                     
-                    etz1 = ((z4 + ycen) / 2.0 - z2) / (etx1 - xezy);
+                    etz1 = ((z4 + ycen) / 2.0 - z2) / (etx1 - x2);
                     
-                    x1 = (-etz1 * xezy + z2 - ety3) / (etz3 - etz1);
+                    x1 = (-etz1 * x2 + z2 - ety3) / (etz3 - etz1);
                     ety1 = etz3 * (x1 - nix3) + niz3;
 
-                    x += x1 * (Math.Abs(xcen * (z2 - z4) + xezy * (z4 - ycen) + x3 * (ycen - z2)) / 2);
-                    y += ety1 * (Math.Abs(xcen * (z2 - z4) + xezy * (z4 - ycen) + x3 * (ycen - z2)) / 2);
+                    x += x1 * (Math.Abs(xcen * (z2 - z4) + x2 * (z4 - ycen) + x3 * (ycen - z2)) / 2);
+                    y += ety1 * (Math.Abs(xcen * (z2 - z4) + x2 * (z4 - ycen) + x3 * (ycen - z2)) / 2);
 
-                    mined += (Math.Abs(xcen * (z2 - z4) + xezy * (z4 - ycen) + x3 * (ycen - z2)) / 2);
+                    tarea += (Math.Abs(xcen * (z2 - z4) + x2 * (z4 - ycen) + x3 * (ycen - z2)) / 2);
                 }
-                Main.lst_pols[c].xcen = test_double(x, mined, xcen); Main.lst_pols[c].ycen = test_double(y, mined, ycen);
+                Main.lst_pols[c].xcen = test_double(x, tarea, xcen); Main.lst_pols[c].ycen = test_double(y, tarea, ycen);
                 Main.lst_pols[c].maxx = maxx; Main.lst_pols[c].minx = minx;
                 Main.lst_pols[c].maxy = maxy;
                 // Every polyline after the first takes as its lowest height the lowest point of
