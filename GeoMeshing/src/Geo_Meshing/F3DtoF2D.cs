@@ -2,8 +2,6 @@
  * Takes a 3D grid file and a Y coordinate and passes them to Plane_Strain.ProcessF3D. The chosen
  * path is kept between the two button clicks.
  */
-#pragma warning restore 1591
-
 using System;
 using System.Windows.Forms;
 using System.IO;

@@ -2,12 +2,8 @@
  * Plain data classes carry mesh sizing, named surfaces and output meshes, and SingleInstance holds
  * a named mutex so a second launch can see that the first is still running.
  */
-using Microsoft.Win32;
-using System.CodeDom;
 using System.Collections.Generic;
-using System.Management;
 using System.Threading;
-using System.Windows.Forms;
 
 
 namespace Geo_Meshing

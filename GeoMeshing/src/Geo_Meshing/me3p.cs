@@ -1,7 +1,6 @@
 /*
  * Every new instance allocates two fixed-size coordinate arrays.
  */
-using System.Windows.Forms;
 
 
 namespace Geo_Meshing
