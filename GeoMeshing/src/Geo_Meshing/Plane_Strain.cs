@@ -862,8 +862,8 @@ namespace Geo_Meshing
                     }
 
                     c1 = 1;
-                    // c1 counts gridpoints across all layers; zo_c holds how many earlier layers
-                    // contributed, so a layer's local gridpoint index plus zo_c is its position in
+                    // c1 counts gridpoints across all layers; zo_c holds how many gridpoints earlier
+                    // layers contributed, so a layer's local gridpoint index plus zo_c is its position in
                     // coat.
                     for (int ci = 1; ci < Main.con_pols + 1; ci++)
                     {
