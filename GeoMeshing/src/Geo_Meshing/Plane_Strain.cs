@@ -1079,7 +1079,7 @@ namespace Geo_Meshing
             String cu = st;
             for (int i = 0; i < cu.Length; i++)
             {
-                if (cu[i] == ' ') { cu = cu.Substring(0, i) + "©" + cu.Substring(i + 1, cu.Length - i - 1); ; }
+                if (cu[i] == ' ') { cu = cu.Substring(0, i) + "©" + cu.Substring(i + 1, cu.Length - i - 1); }
             }
             return cu;
         }
